@@ -1,10 +1,10 @@
 using System;
 
 using System.Windows.Forms;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.IO;
-using MigraDoc.Rendering;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.IO;
+using MigraDocCore.Rendering;
+using PdfSharpCore.Pdf;
 using System.IO;
 
 using TelvoZo.Fensanor.Datenmodell;
@@ -95,7 +95,7 @@ namespace TelvoZo.Fensanor.Präsentation
 
                 // The first argument true renders with Unicode encoding, and Always embeds the
                 // fonts, so the PDF prints the same on machines without these fonts.
-                PdfDocumentRenderer printRenderer = new PdfDocumentRenderer(true, PdfFontEmbedding.Always);
+                PdfDocumentRenderer printRenderer = new PdfDocumentRenderer(true);
                 printRenderer.Document = document;
                 printRenderer.RenderDocument();
                 printRenderer.PdfDocument.Save(Path.Combine(Daten.LocalAppData, "Statik" + Daten.anzStatikDokumentePdf + ".pdf"));
@@ -153,7 +153,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 DdlWriter.WriteToFile(document, Path.Combine(Daten.LocalAppData, "Bestellliste" + Daten.anzBestelllistenPdf + ".mdddl"));
 
                 // Unicode encoding with fonts always embedded, as for the report.
-                PdfDocumentRenderer printRenderer = new PdfDocumentRenderer(true, PdfFontEmbedding.Always);
+                PdfDocumentRenderer printRenderer = new PdfDocumentRenderer(true);
                 printRenderer.Document = document;
                 printRenderer.RenderDocument();
                 printRenderer.PdfDocument.Save(Path.Combine(Daten.LocalAppData, "Bestellliste" + Daten.anzBestelllistenPdf + ".pdf"));

@@ -4,8 +4,8 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using TelvoZo.Fensanor.Datenmodell;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.IO;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.IO;
 using MigraDoc.RtfRendering;
 
 namespace TelvoZo.Fensanor.Präsentation
@@ -83,7 +83,7 @@ namespace TelvoZo.Fensanor.Präsentation
             {
                 frmFirmenan.XmlLeser();
 
-                MigraDoc.DocumentObjectModel.Document document = new MigraDoc.DocumentObjectModel.Document();
+                MigraDocCore.DocumentObjectModel.Document document = new MigraDocCore.DocumentObjectModel.Document();
 
                 document.Info.Title = Sprache.ProduktnameSoftware;
                 document.Info.Subject = Sprache.AusgabeProgrammbezeichnung;
@@ -130,7 +130,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 // .doc remains in LocalAppData.
                 DdlWriter.WriteToFile(document, Path.Combine(Daten.LocalAppData, "Statik" + Daten.anzStatikDokumenteRtf + ".mdddl"));
                 RtfDocumentRenderer renderer = new RtfDocumentRenderer();                
-                MigraDoc.DocumentObjectModel.Document document1 = document;
+                MigraDocCore.DocumentObjectModel.Document document1 = document;
                 // Renders RTF content under a .doc extension so that Word opens it directly.
                 renderer.Render(document1, Path.Combine(Daten.LocalAppData, "Statik" + Daten.anzStatikDokumenteRtf + ".doc"), null);
 
@@ -169,7 +169,7 @@ namespace TelvoZo.Fensanor.Präsentation
             {
                 frmFirmenan.XmlLeser();
 
-                MigraDoc.DocumentObjectModel.Document document = new MigraDoc.DocumentObjectModel.Document();
+                MigraDocCore.DocumentObjectModel.Document document = new MigraDocCore.DocumentObjectModel.Document();
 
                 document.Info.Title = Sprache.ProduktnameSoftware;
                 document.Info.Subject = Sprache.AusgabeProgrammbezeichnung;
@@ -213,7 +213,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 // The DDL copy exists only between this write and the delete below.
                 DdlWriter.WriteToFile(document, Path.Combine(Daten.LocalAppData , "Bestellliste" + Daten.anzBestelllistenRtf + ".mdddl"));
                 RtfDocumentRenderer renderer = new RtfDocumentRenderer();                
-                MigraDoc.DocumentObjectModel.Document document1 = document;
+                MigraDocCore.DocumentObjectModel.Document document1 = document;
                 renderer.Render(document1, Path.Combine(Daten.LocalAppData, "Bestellliste" + Daten.anzBestelllistenRtf + ".doc"), null);
 
                 //ddloeschen

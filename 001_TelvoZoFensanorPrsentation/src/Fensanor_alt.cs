@@ -3,9 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using TelvoZo.Fensanor.Datenmodell;
 using System.Drawing.Printing;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
+using PdfSharpCore.Pdf;
 
 namespace TelvoZo.Fensanor.Präsentation
 {

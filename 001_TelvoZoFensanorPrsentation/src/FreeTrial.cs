@@ -34,7 +34,8 @@ namespace TelvoZo.Fensanor.Präsentation
 
         private void free_trial_Shown(object sender, EventArgs e)
         {
-            this.frmMainTmp.Hide();
+            // Queued, so it runs after Application.Run has shown the main form (Mono raises Shown at once).
+            this.BeginInvoke(new MethodInvoker(this.frmMainTmp.Hide));
             this.btnRegisterNow.Focus();
             return;
         }

@@ -34,14 +34,14 @@ namespace TelvoZo.Fensanor.Präsentation
             zeilenkopfStil.ForeColor = Color.Black;
             
             // Verschieblichkeit: 'Zwischen Platte und Wand' voreinstellen
-            fugenTyp = FugenTyp.LQ;
+            fugenTyp = FugenTyp.LängsUndQuerverschieblich;
             cbVerschieblichkeit.SelectedIndex = 1;
 
             // Dornwahl: 'automatisch optimale Auswahl' voreinstellen
             cbDornwahlManuell.SelectedIndex = 0;
 
             // Konfigurationstyp: 'automatisch optimale Auswahl' voreinstellen
-            konfigTyp = KonfigTyp.Automatisch;
+            konfigTyp = KonfigTyp.GleicheDorne_KonstAbstand;
 
             // Dornabstand: 'automatisch optimale Auswahl' voreinstellen
             cbDornabstand.SelectedIndex = 0;
@@ -295,7 +295,7 @@ namespace TelvoZo.Fensanor.Präsentation
 
             // Manuelle Bemessung: Dorntyp
             cbDornwahlManuell.Items.Clear();
-            if (fugenTyp == FugenTyp.L)
+            if (fugenTyp == FugenTyp.Längsverschieblich)
             {
                 // Lieferbarer Dorndurchmesser bei längs verschieblich.
                 // Dorntyp WN = Wellenanker
@@ -381,7 +381,7 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             try
             {
-                situation = Situation.PlatteTrifftPlatte;
+                situation = Situation.PlattePlatte;
                 
                 AktiviereBerechnenButtons();
                 AktiviereLastButtons();
@@ -442,7 +442,7 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             try
             {
-                situation = Situation.PlatteTrifftWand;
+                situation = Situation.PlatteWand;
                 tbHöhenversatz.Text = "0";
                 fuge.Höhenversatz_mm = 0.0f;
 
@@ -519,7 +519,7 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             try
             {
-                situation = Situation.BauwerkintegrierteAnlage;
+                situation = Situation.WandWandStirnStirn;
             }
             catch (Exception)
             {
@@ -531,7 +531,7 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             try
             {
-                situation = Situation.BauwerkMitÜbertretenderAnker;
+                situation = Situation.WandWandStirnFlanke;
             }
             catch (Exception)
             {
@@ -777,7 +777,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private void InitSituation1()
         {
             // Anschlusssutation der Platten: Platte-Platte
-            situation = Situation.PlatteTrifftPlatte;
+            situation = Situation.PlattePlatte;
 
             //Aktiviere große Reiter bzw. Laschen
             tabEingabe.Select();
@@ -1208,7 +1208,8 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             if (!flagWerteInGuiLaden)
             {
-                int indexLetzteZeileStreckenlasten = e.RowIndex - 1;
+                // Rows.Add adds the row itself; typing into the new row adds the next empty row behind it.
+                int indexLetzteZeileStreckenlasten = dataGridStreckenlasten.Rows[e.RowIndex].IsNewRow ? e.RowIndex - 1 : e.RowIndex;
                 if (indexLetzteZeileStreckenlasten < 0)
                 {
                     indexLetzteZeileStreckenlasten = 0;

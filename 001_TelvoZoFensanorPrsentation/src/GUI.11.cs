@@ -450,7 +450,7 @@ private void Bt_dxf_Click(object sender, EventArgs e)
             fuge.Bemerkung = tbBemerkung.Text;
             fuge.Länge_mm = Convert.ToSingle(tbLängeFuge.Text) * 1000f;
             fuge.Länge_m = Convert.ToSingle(tbLängeFuge.Text);
-            if (fuge.Länge_m > 20 && fugenTyp == FugenTyp.Normal)
+            if (fuge.Länge_m > 20 && fugenTyp == FugenTyp.Längsverschieblich)
                 {
                 MessageBox.Show(Sprache.HinweisFugeLänger20m, Daten.Produktname, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -560,7 +560,7 @@ private void Bt_dxf_Click(object sender, EventArgs e)
                 case LastTyp.Linienlast:
                     LeseLinienlast();
                     break;
-                case LastTyp.PunktUndStreckenlasten:
+                case LastTyp.Streckenlast:
                     LesePunktlasten();
                     LeseStreckenlasten();
                     break;
@@ -686,11 +686,11 @@ private void Bt_dxf_Click(object sender, EventArgs e)
             // 0 --> Standard, 1 --> Baukasten
             if (cbDornTyp.SelectedIndex == 0) //Standard
                 {
-                dornTyp = DornTyp.Standard;
+                dornTyp = DornTyp.Standardtyp;
                 }
             else //Baukasten
                 {
-                dornTyp = DornTyp.Baukasten;
+                dornTyp = DornTyp.Baukastensystem;
                 }
             }
         private void LeseVerschieblichkeit()
@@ -700,10 +700,10 @@ private void Bt_dxf_Click(object sender, EventArgs e)
             switch (cbVerschieblichkeit.SelectedIndex)
                 {
                 case 0: //Verschieblich
-                    fugenTyp = FugenTyp.Normal;
+                    fugenTyp = FugenTyp.Längsverschieblich;
                     break;
                 case 1: //Biegesteif
-                    fugenTyp = FugenTyp.Biegesteif;
+                    fugenTyp = FugenTyp.LängsUndQuerverschieblich;
                     break;
                 }
             }
@@ -714,13 +714,13 @@ private void Bt_dxf_Click(object sender, EventArgs e)
             switch (cbMaxDornabstand.SelectedIndex)
                 {
                 case 0: //100
-                    abstandDornTyp = AbstandDornTyp.Abstand_100mm;
+                    abstandDornTyp = AbstandDornTyp.Unbegrenzt;
                     break;
                 case 1: //200
-                    abstandDornTyp = AbstandDornTyp.Abstand_200mm;
+                    abstandDornTyp = AbstandDornTyp.GleicheBelastung5xh;
                     break;
                 case 2: //300
-                    abstandDornTyp = AbstandDornTyp.Optimal;
+                    abstandDornTyp = AbstandDornTyp.KonstruktiveDorne5xh;
                     break;
                 }
             }
@@ -730,11 +730,11 @@ private void Bt_dxf_Click(object sender, EventArgs e)
             // 0 --> Standard, 1 --> Normbezug
             if (cbDornabstand.SelectedIndex == 0)
                 {
-                konfigTyp = KonfigTyp.Standard_äquidistant;
+                konfigTyp = KonfigTyp.GleicheDorne_KonstAbstand;
                 }
             else
                 {
-                konfigTyp = KonfigTyp.Optimiert;
+                konfigTyp = KonfigTyp.GleicheDorne_VarAbstand;
                 }
             }
         private void LeseProtokollierungLevel()

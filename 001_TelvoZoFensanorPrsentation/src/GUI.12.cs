@@ -20,21 +20,6 @@ namespace TelvoZo.Fensanor.Präsentation
         #region Felder (Initialisierung)
 
         Projekt projektdaten = new Projekt();
-        Norm norm = Norm.keine;
-        /// <summary>
-        /// These fields are never assigned here, so every handler call below passes null for sender
-        /// and e. The handlers shown do not read either argument.
-        /// </summary>
-        object sender;
-        /// <summary>
-        /// Stays null. It is passed only as the EventArgs argument of direct handler calls.
-        /// </summary>
-        EventArgs e;
-        /// <summary>
-        /// This is static, so it is shared by every GUI instance. It decides whether a change of
-        /// standard clears the output.
-        /// </summary>
-        static bool flagProjektGeladen = false;
 
         #endregion Felder (Initialisierung)
 
@@ -296,9 +281,9 @@ namespace TelvoZo.Fensanor.Präsentation
         private void tsMnuItmNormD_Click(object sender, EventArgs e)
         {
             SaveOnClosing();
-            // Every standard handler sets Norm.DIN. The entries differ only in the code stored in
+            // Every standard handler sets Norm.EC. The entries differ only in the code stored in
             // NormAnzeigeGui.
-            norm = Norm.DIN;
+            norm = Norm.EC;
             projektdaten.NormAnzeigeGui = "D";
             // The caption shows the stored code, not a localized name. It therefore stays short,
             // whatever the interface language.
@@ -330,7 +315,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private void tsMnuItmNormCH_Click(object sender, EventArgs e)
         {
             SaveOnClosing();
-            norm = Norm.DIN;
+            norm = Norm.EC;
             projektdaten.NormAnzeigeGui = "CH";
             tsDdMnuBtnNorm.Text = Sprache.NormAnzeige + " (" + projektdaten.NormAnzeigeGui + ")";
 
@@ -355,7 +340,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private void tsMnuItmNormAS_Click(object sender, EventArgs e)
         {
             SaveOnClosing();
-            norm = Norm.DIN;
+            norm = Norm.EC;
             projektdaten.NormAnzeigeGui = "AS";
             tsDdMnuBtnNorm.Text = Sprache.NormAnzeige + " (" + projektdaten.NormAnzeigeGui + ")";
 
@@ -380,7 +365,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private void tsMnuItmNormA_Click(object sender, EventArgs e)
         {
             SaveOnClosing();
-            norm = Norm.DIN;
+            norm = Norm.EC;
             projektdaten.NormAnzeigeGui = "A";
             tsDdMnuBtnNorm.Text = Sprache.NormAnzeige + " (" + projektdaten.NormAnzeigeGui + ")";
 
@@ -405,7 +390,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private void tsMnuItmNormI_Click(object sender, EventArgs e)
         {
             SaveOnClosing();
-            norm = Norm.DIN;
+            norm = Norm.EC;
             projektdaten.NormAnzeigeGui = "I";
             tsDdMnuBtnNorm.Text = Sprache.NormAnzeige + " (" + projektdaten.NormAnzeigeGui + ")";
 
@@ -430,7 +415,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private void tsMnuItmNormUK_Click(object sender, EventArgs e)
         {
             SaveOnClosing();
-            norm = Norm.DIN;
+            norm = Norm.EC;
             projektdaten.NormAnzeigeGui = "UK";
             tsDdMnuBtnNorm.Text = Sprache.NormAnzeige + " (" + projektdaten.NormAnzeigeGui + ")";
 
@@ -455,7 +440,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private void tsMnuItmNormPL_Click(object sender, EventArgs e)
         {
             SaveOnClosing();
-            norm = Norm.DIN;
+            norm = Norm.EC;
             projektdaten.NormAnzeigeGui = "PL";
             tsDdMnuBtnNorm.Text = Sprache.NormAnzeige + " (" + projektdaten.NormAnzeigeGui + ")";
 
@@ -480,7 +465,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private void tsMnuItmNormNL_Click(object sender, EventArgs e)
         {
             SaveOnClosing();
-            norm = Norm.DIN;
+            norm = Norm.EC;
             projektdaten.NormAnzeigeGui = "NL";
             tsDdMnuBtnNorm.Text = Sprache.NormAnzeige + " (" + projektdaten.NormAnzeigeGui + ")";
 
@@ -505,7 +490,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private void tsMnuItmNormCZ_Click(object sender, EventArgs e)
         {
             SaveOnClosing();
-            norm = Norm.DIN;
+            norm = Norm.EC;
             projektdaten.NormAnzeigeGui = "CZ";
             tsDdMnuBtnNorm.Text = Sprache.NormAnzeige + " (" + projektdaten.NormAnzeigeGui + ")";
 
@@ -544,7 +529,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private void tsMnuItmNeuseeland_Click(object sender, EventArgs e)
         {
             SaveOnClosing();
-            norm = Norm.DIN;
+            norm = Norm.EC;
             projektdaten.NormAnzeigeGui = "NZ";
             tsDdMnuBtnNorm.Text = Sprache.NormAnzeige + " (" + projektdaten.NormAnzeigeGui + ")";
 
@@ -569,7 +554,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private void tsMnuItmNormSchweden_Click(object sender, EventArgs e)
         {
             SaveOnClosing();
-            norm = Norm.DIN;
+            norm = Norm.EC;
             // Stores "SE". switchNorm has no case for it, so a saved "SE" is restored as "D".
             projektdaten.NormAnzeigeGui = "SE";
             tsDdMnuBtnNorm.Text = Sprache.NormAnzeige + " (" + projektdaten.NormAnzeigeGui + ")";
@@ -595,7 +580,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private void tsMnuItmNormDänemark_Click(object sender, EventArgs e)
         {
             SaveOnClosing();
-            norm = Norm.DIN;
+            norm = Norm.EC;
             // Stores "DK", which likewise falls to "D" in switchNorm.
             projektdaten.NormAnzeigeGui = "DK";
             tsDdMnuBtnNorm.Text = Sprache.NormAnzeige + " (" + projektdaten.NormAnzeigeGui + ")";
@@ -682,12 +667,6 @@ namespace TelvoZo.Fensanor.Präsentation
                 Environment.NewLine + "E-Mail: info@muster-italia.example" + Environment.NewLine +
                 "Homepage: http://www.muster-italia.example";
         }
-
-        /// <summary>
-        /// This is public static, so it is shared by all instances and settable from outside.
-        /// switchSprache reads its current value at the time it is called.
-        /// </summary>
-        public static string sprache;
 
         #endregion Methoden (Implementierung)
     }

@@ -10,11 +10,11 @@ namespace TelvoZo.Fensanor.Präsentation
     using System.Xml.Serialization;
     using TelvoZo.Fensanor.Anwendungslogik;
     using TelvoZo.Fensanor.Datenmodell;
-    using MigraDoc.DocumentObjectModel;
-    using MigraDoc.DocumentObjectModel.Shapes;
-    using MigraDoc.DocumentObjectModel.Tables;
-    using MigraDoc.Rendering;
-    using PdfSharp;
+    using MigraDocCore.DocumentObjectModel;
+    using MigraDocCore.DocumentObjectModel.Shapes;
+    using MigraDocCore.DocumentObjectModel.Tables;
+    using MigraDocCore.Rendering;
+    using PdfSharpCore;
 
     /// <summary>
     /// GUI der Fensanor Software
@@ -51,19 +51,19 @@ namespace TelvoZo.Fensanor.Präsentation
             this.e = null;
             switch (this.situation)
             {
-                case Situation.Platte_Platte:
+                case Situation.PlattePlatte:
                     this.btnPlattePlatte_Click(this.sender, this.e);
                     break;
-                case Situation.Platte_Wand:
+                case Situation.PlatteWand:
                     this.btnPlatteWand_Click(this.sender, this.e);
                     break;
-                case Situation.Platte_Unterzugsflanke:
+                case Situation.PlatteUnterzugsflanke:
                     this.btnPlatteUnterzugsflanke_Click(this.sender, this.e);
                     break;
-                case Situation.Wand_Wand_StirnStirn:
+                case Situation.WandWandStirnStirn:
                     this.btnWandWandStirnStirn_Click(this.sender, this.e);
                     break;
-                case Situation.Wand_Wand_StirnFlanke:
+                case Situation.WandWandStirnFlanke:
                     this.btnWandWandStirnFlanke_Click(this.sender, this.e);
                     break;
                 default:
@@ -80,13 +80,13 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             switch (this.konfigTyp)
             {
-                case KonfigTyp.Standard:
+                case KonfigTyp.GleicheDorne_KonstAbstand:
                     this.cbDornabstand.SelectedIndex = 0;
                     break;
-                case KonfigTyp.Baukasten:
+                case KonfigTyp.GleicheDorne_VarAbstand:
                     this.cbDornabstand.SelectedIndex = 1;
                     break;
-                case KonfigTyp.StandardPlusMinus:
+                case KonfigTyp.UnterschDorne_KonstAbstand:
                     this.cbDornabstand.SelectedIndex = 0;
                     break;
                 default:
@@ -102,10 +102,10 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             switch (this.fugenTyp)
             {
-                case FugenTyp.Verschieblich:
+                case FugenTyp.Längsverschieblich:
                     this.cbVerschieblichkeit.SelectedIndex = 0;
                     break;
-                case FugenTyp.Fest:
+                case FugenTyp.LängsUndQuerverschieblich:
                     this.cbVerschieblichkeit.SelectedIndex = 1;
                     break;
             }
@@ -118,13 +118,13 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             switch (this.abstandDornTyp)
             {
-                case AbstandDornTyp.XSnormal:
+                case AbstandDornTyp.Unbegrenzt:
                     this.cbMaxDornabstand.SelectedIndex = 0;
                     break;
-                case AbstandDornTyp.MNormal:
+                case AbstandDornTyp.GleicheBelastung5xh:
                     this.cbMaxDornabstand.SelectedIndex = 1;
                     break;
-                case AbstandDornTyp.XLnormal:
+                case AbstandDornTyp.KonstruktiveDorne5xh:
                     this.cbMaxDornabstand.SelectedIndex = 2;
                     break;
             }
@@ -137,10 +137,10 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             switch (this.dornTyp)
             {
-                case DornTyp.Standard:
+                case DornTyp.Standardtyp:
                     this.cbDornTyp.SelectedIndex = 0;
                     break;
-                case DornTyp.Baukasten:
+                case DornTyp.Baukastensystem:
                     this.cbDornTyp.SelectedIndex = 1;
                     break;
             }

@@ -95,7 +95,7 @@ namespace TelvoZo.Fensanor.Präsentation
             // In the two-sided case both slabs share one thickness, so the right value follows the
             // left one. This runs after validation, so a rejected entry copies the restored old
             // left value across.
-            if (situation == Situation.mhp_2seitig)
+            if (situation == Situation.PlatteWand)
             {
                 this.tbPlattendickeRechts.Text = fuge.PlattendickeLinks_mm.ToString();
                 fuge.PlattendickeRechts_mm = fuge.PlattendickeLinks_mm;

@@ -8,8 +8,8 @@ using System.IO;
 using System.Management;
 using System.Windows.Forms;
 
-using MigraDoc;
-using PdfSharp;
+using MigraDocCore;
+using PdfSharpCore;
 
 using TelvoZo.Fensanor.Anwendungslogik;
 using TelvoZo.Fensanor.Datenmodell;

@@ -8,9 +8,9 @@ using System.Diagnostics.Eventing.Reader;
 using System.Resources;
 using System.Security.Cryptography;
 using TelvoZo.Fensanor.Datenmodell;
-using MigraDoc.DocumentObjectModel.Internals;
-using MigraDoc.Rendering;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel.Internals;
+using MigraDocCore.Rendering;
+using PdfSharpCore.Pdf;
 
 namespace TelvoZo.Fensanor.Präsentation
 {
@@ -218,15 +218,15 @@ namespace TelvoZo.Fensanor.Präsentation
                 rbDynamisch.Visible = false;
 
                 // aktuell von letzter Lasteingabe stehendes zeigen
-                if (lastTyp == LastTyp.Einzellast)
+                if (lastTyp == LastTyp.Punktlast)
                 {
                     btnPunktlastEinzellast_Click(sender, e);
                 }
-                if (lastTyp == LastTyp.Trapezlast)
+                if (lastTyp == LastTyp.Linienlast)
                 {
                     btnLinienlastTrapezlast_Click(sender, e);
                 }
-                if (lastTyp == LastTyp.Bereichslast)
+                if (lastTyp == LastTyp.Streckenlast)
                 {
                     btnStreckenlastBereichslast_Click(sender, e);
                 }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using TelvoZo.Fensanor.Datenmodell;
 using TelvoZo.Fensanor.Anwendungslogik;
 using TelvoZo.Fensanor.Anwendungslogik.Constants;
-using TelvoZo.Fensanor.Präsentation.dxf;
 
 namespace TelvoZo.Fensanor.Präsentation
 {

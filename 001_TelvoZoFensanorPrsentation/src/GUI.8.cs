@@ -171,7 +171,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 // lookup depends on the key exactly as written.
                 Sprache.ErrorMindestrandabstandNichEingehalten = res_man.GetString("errorMindestrandabstandNichgEingehalten");
                 Sprache.ErrorMontageanleitungÖffnen = res_man.GetString("errorMontageanleitungÖffnen");
-                Sprache.ErrorBroschüreÖffnen = res_man.GetString("errorBroschüreÖffnen");
+                Sprache.ErrorBroschüreÖffnen = res_man.GetString("errorBroschuereÖffnen");
 
                 Sprache.SelectPosition = res_man.GetString("selectPosition");
                 Sprache.EingabePositionName = res_man.GetString("eingabePositionName");

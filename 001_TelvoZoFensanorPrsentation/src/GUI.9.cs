@@ -9,7 +9,7 @@ using System.Globalization;
 using System.Security.Cryptography;
 using TelvoZo.Fensanor.Datenmodell;
 using TelvoZo.Fensanor.Anwendungslogik;
-using MigraDoc.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel;
 
 
 namespace TelvoZo.Fensanor.Präsentation
@@ -71,7 +71,7 @@ namespace TelvoZo.Fensanor.Präsentation
             frmFreeTrial = new FreeTrial();
 
             //Klassenobjekte instanzieren
-            situation = Situation.Zwei;
+            situation = Situation.PlatteWand;
             fuge = new Fuge();
             lastverlauf = new Lastverlauf(); //standard Lastverlauf
             vorgabe = new Vorgabe();
@@ -299,7 +299,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 int id = MarkiereGültigeErsteLösung(); //erste gültige Lösung ist default
 
                 //Wirtschaftlichste Lösung markieren (Wenn möglich)
-                if (wirtschaftlichsteLösungId > 0)
+                if (wirtschaftlichsteLösungId >= 0)
                 {
                     id = wirtschaftlichsteLösungId;
                     MarkiereWirtschaftlichsteLösung(id);

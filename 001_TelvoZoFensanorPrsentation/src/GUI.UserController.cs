@@ -207,7 +207,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 Abstandsmaße_istmass = "✔";
             }
 
-            if (dornTyp == DornTyp.Standarddorn)
+            if (dornTyp == DornTyp.Standardtyp)
             {
                 if (_dorn.dornProdukt != null)
                 {
@@ -640,7 +640,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 }
                 else
                 {
-                    if (fugenTyp == FugenTyp.Querkraftfuge)
+                    if (fugenTyp == FugenTyp.LängsUndQuerverschieblich)
                     {
                         cbDornwahlManuell.SelectedItem = "-";
                     }
@@ -659,7 +659,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 this.SetzeDornTyp_Standard_Baukasten();
                 
                 // Lade Häkchenstatus
-                this.chckbAlleDorneAnzeigen.Checked = this.flagAlleDorneAnzeigen;
+                this.chckbAlleDorneAnzeigen.Checked = flagAlleDorneAnzeigen;
                 this.chckbBewehrungVorgeben.Checked = Vorgabe.flagBewehrungVorgeben;
                 if(fuge != null)
                 { 

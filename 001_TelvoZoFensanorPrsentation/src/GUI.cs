@@ -428,7 +428,7 @@ namespace TelvoZo.Fensanor.Präsentation
             // lastTyp decides how the loads are read in elsewhere. It must match the grid and
             // fields that were just made visible: Einzellast goes with the point-load grid,
             // Trapezlast with qEdL/qEdR, and Streckenlast with the line-load grid.
-            lastTyp                                     = LastTyp.Einzellast;
+            lastTyp                                     = LastTyp.Punktlast;
 
             // This resets the flag after all visibility and lastTyp changes are done. Any early
             // return added above this line would leave AreValuesDirty set to true.
@@ -467,7 +467,7 @@ namespace TelvoZo.Fensanor.Präsentation
             btnPunktlastHinzufügen.Visible              = false;
             btnPunktlastLöschen.Visible                 = false;
 
-            lastTyp                                     = LastTyp.Trapezlast;
+            lastTyp                                     = LastTyp.Linienlast;
 
             if (zeichnungen != null) zeichnungen.AreValuesDirty = false;
         }
@@ -705,12 +705,6 @@ namespace TelvoZo.Fensanor.Präsentation
         /// Serialisierer für die Projektliste.
         /// </summary>
         private static XmlSerializer serializerDornProjektListe;
-
-        /// <summary>
-        /// Projektdaten. Nimmt alle Eigenschaften der 1. und 2. Betonplatte
-        /// sowie der Beton-/Wandfuge auf.
-        /// </summary>
-        private Projekt projektdaten;
 
         /// <summary>
         /// Fuge, die einzulesen ist.

@@ -1,6 +1,6 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.Shapes;
 namespace TelvoZo.Fensanor.Präsentation
 {
     public class Styles
@@ -8,9 +8,9 @@ namespace TelvoZo.Fensanor.Präsentation
         /// <summary>
         /// Defines the styles used in the document.
         /// </summary>
-        public static void DefineStyles(MigraDoc.DocumentObjectModel.Document document)
+        public static void DefineStyles(MigraDocCore.DocumentObjectModel.Document document)
         {
-            MigraDoc.DocumentObjectModel.Style style = document.Styles["Normal"];
+            MigraDocCore.DocumentObjectModel.Style style = document.Styles["Normal"];
             style.Font.Name = "Arial";
             style.Font.Size = 10;
 
@@ -21,7 +21,7 @@ namespace TelvoZo.Fensanor.Präsentation
             style.Font.Name = "Arial";
             style.Font.Size = 14;
             style.Font.Bold = true;
-            style.Font.Color = MigraDoc.DocumentObjectModel.Colors.Black;
+            style.Font.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
             // Each Heading1 starts a new page.
             style.ParagraphFormat.PageBreakBefore = true;
             style.ParagraphFormat.SpaceAfter = 6;

@@ -3,15 +3,15 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using MigraDoc.Rendering;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel.Shapes;
-using PdfSharp.Pdf;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using PdfSharpCore.Pdf;
 using TelvoZo.Fensanor.Datenmodell;
 using TelvoZo.Fensanor.Präsentation;
 using System.Windows.Forms;
-using Image = MigraDoc.DocumentObjectModel.Shapes.Image;
+using Image = MigraDocCore.DocumentObjectModel.Shapes.Image;
 #endregion
 
 namespace TelvoZo.Fensanor.Präsentation
@@ -41,9 +41,9 @@ namespace TelvoZo.Fensanor.Präsentation
         private frmFirmenanschrift frmFirmenan;
         private frmInfo frmInf;
 
-        private MigraDoc.DocumentObjectModel.Color colorNachweis;
-        private MigraDoc.DocumentObjectModel.Color colorÜberschrift;
-        private MigraDoc.DocumentObjectModel.Color colorNachweisFehlgeschlagen;
+        private MigraDocCore.DocumentObjectModel.Color colorNachweis;
+        private MigraDocCore.DocumentObjectModel.Color colorÜberschrift;
+        private MigraDocCore.DocumentObjectModel.Color colorNachweisFehlgeschlagen;
 
         private Zeichnungen zeichnungen;
         private Projekt projektdaten;
@@ -127,9 +127,9 @@ namespace TelvoZo.Fensanor.Präsentation
             #region Farbe für den Statik Ausdruck
             // The colours go into fields because every section below reads them: light grey for
             // result rows, darker grey for headings, red for a failed check.
-            colorNachweis = new MigraDoc.DocumentObjectModel.Color(240, 240, 240);
-            colorÜberschrift = new MigraDoc.DocumentObjectModel.Color(210, 210, 210);
-            colorNachweisFehlgeschlagen = new MigraDoc.DocumentObjectModel.Color(255, 0, 0);
+            colorNachweis = new MigraDocCore.DocumentObjectModel.Color(240, 240, 240);
+            colorÜberschrift = new MigraDocCore.DocumentObjectModel.Color(210, 210, 210);
+            colorNachweisFehlgeschlagen = new MigraDocCore.DocumentObjectModel.Color(255, 0, 0);
             #endregion
 
             #region Ränder Einstellung
@@ -252,10 +252,10 @@ namespace TelvoZo.Fensanor.Präsentation
             // A situation that matches neither case leaves the text empty after the colon.
             switch (situation)
             {
-                case Situation.Situation1:
+                case Situation.PlattePlatte:
                     situation1 = Sprache.AusgabeSituation1;
                     break;
-                case Situation.Situation2:
+                case Situation.PlatteWand:
                     situation1 = Sprache.AusgabeSituation2;
                     break;
             }
@@ -302,7 +302,7 @@ namespace TelvoZo.Fensanor.Präsentation
                     cell.Format.Font.Bold = true;
 
                     // Any dowel type other than Standard uses the modular product name.
-                    if (dornTyp == DornTyp.Standard)
+                    if (dornTyp == DornTyp.Standardtyp)
                     {
                         cell.AddParagraph(Sprache.Gewählt + ": " + dornKonfig.dorne.Count + " x " + dornKonfig.dorne[0].dornProdukt.DornnameStandardtypPDF);
                     }
@@ -390,28 +390,28 @@ namespace TelvoZo.Fensanor.Präsentation
             #endregion
 
                 #region Norm
-                // Every concrete class, including the default case, gives "EC2". The switch does
+                // Every standard, including the default case, gives "EC2". The switch does
                 // not change the printed standard.
                 string Geomterie = string.Empty;
 
                 switch (norm)
                 {
-                    case Norm.C20_25:
+                    case Norm.EC:
                         Geomterie = "EC2";
                         break;
-                    case Norm.C28_35:
+                    case Norm.SIA:
                         Geomterie = "EC2";
                         break;
-                    case Norm.C30_37:
+                    case Norm.ECItalien:
                         Geomterie = "EC2";
                         break;
-                    case Norm.C35_45:
+                    case Norm.ECPolen:
                         Geomterie = "EC2";
                         break;
-                    case Norm.C40_50:
+                    case Norm.AS:
                         Geomterie = "EC2";
                         break;
-                    case Norm.C45_55:
+                    case Norm.BS:
                         Geomterie = "EC2";
                         break;
                     default:
@@ -502,7 +502,7 @@ namespace TelvoZo.Fensanor.Präsentation
 
                 // Situation1 shows the right slab thickness and the height offset. Situation2
                 // shows the wall thickness instead. Any other value shows neither.
-                if (situation == Situation.Situation1)
+                if (situation == Situation.PlattePlatte)
                 {
                     //plattendicke rechts
                     row = table1.AddRow();
@@ -521,7 +521,7 @@ namespace TelvoZo.Fensanor.Präsentation
                         cell.AddParagraph("");
                     }
                 }
-                else if (situation == Situation.Situation2)
+                else if (situation == Situation.PlatteWand)
                 {
                     //wanddicke
                     row = table1.AddRow();
@@ -555,7 +555,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 {
                     cell.AddParagraph("");
                 }
-                if (situation == Situation.Situation1)
+                if (situation == Situation.PlattePlatte)
                 {
                     //Höhenversatz
                     row = table1.AddRow();
@@ -621,13 +621,13 @@ namespace TelvoZo.Fensanor.Präsentation
                 // A configuration type with no case here leaves the value cell empty.
                 switch (konfigTyp)
                 {
-                    case KonfigTyp.gleicheDorneKonstanterAbstand:
+                    case KonfigTyp.GleicheDorne_KonstAbstand:
                         dornKonfiguration = Helper.FirstLetterToUpperCase(Sprache.GleicheDorne_KonstAbstand);
                         break;
-                    case KonfigTyp.gleicheDorneVariablerAbstand:
+                    case KonfigTyp.GleicheDorne_VarAbstand:
                         dornKonfiguration = Helper.FirstLetterToUpperCase(Sprache.GleicheDorne_VarAbstand);
                         break;
-                    case KonfigTyp.unterschiedlicheDorneKonstanterAbstand:
+                    case KonfigTyp.UnterschDorne_KonstAbstand:
                         dornKonfiguration = Helper.FirstLetterToUpperCase(Sprache.UnterschDorne_KonstAbstand);
                         break;
                 }
@@ -642,10 +642,10 @@ namespace TelvoZo.Fensanor.Präsentation
 
                 switch (dornTyp)
                 {
-                    case DornTyp.Standard:
+                    case DornTyp.Standardtyp:
                         dornTypAuswahl = (Helper.FirstLetterToUpperCase(Sprache.Standardtyp));
                         break;
-                    case DornTyp.Baukasten:
+                    case DornTyp.Baukastensystem:
                         dornTypAuswahl = (Helper.FirstLetterToUpperCase(Sprache.Baukasten));
                         break;
                 }
@@ -660,10 +660,10 @@ namespace TelvoZo.Fensanor.Präsentation
 
                 switch (fugenTyp)
                 {
-                    case FugenTyp.längsverschieblich:
+                    case FugenTyp.Längsverschieblich:
                         typFuge = (Helper.FirstLetterToUpperCase(Sprache.VerschieblichkeitLängs));
                         break;
-                    case FugenTyp.längsUndQuerverschieblich:
+                    case FugenTyp.LängsUndQuerverschieblich:
                         typFuge = (Helper.FirstLetterToUpperCase(Sprache.VerschieblichkeitLängsUndQuer));
                         break;
                 }
@@ -678,10 +678,10 @@ namespace TelvoZo.Fensanor.Präsentation
 
                 switch (abstandDornTyp)
                 {
-                    case AbstandDornTyp.unbegrenzt:
+                    case AbstandDornTyp.Unbegrenzt:
                         abstandTyp = (Helper.FirstLetterToUpperCase(Sprache.DornabstandUnbegrenzt));
                         break;
-                    case AbstandDornTyp._5h_gleicheBelastung:
+                    case AbstandDornTyp.GleicheBelastung5xh:
                         abstandTyp = (Helper.FirstLetterToUpperCase(Sprache.Dornabstand5hGleicheBelastung));
                         break;
                 }
@@ -1567,7 +1567,7 @@ namespace TelvoZo.Fensanor.Präsentation
                         }
 
                         //region Mindestwanddicke nur bei Situation2 anzeigen
-                        if (situation == Situation.Situation2)
+                        if (situation == Situation.PlatteWand)
                         {
                             #region Zeilenabstand
                             row = table_x.AddRow();
@@ -1719,7 +1719,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 row.Cells[0].MergeRight = 1;
 
                 // The constraint-force note is added only for joints that slide lengthwise only.
-                if (fugenTyp == FugenTyp.längsverschieblich)
+                if (fugenTyp == FugenTyp.Längsverschieblich)
                 {
                     row = table_x.AddRow();
                     cell = row.Cells[0];
@@ -1758,7 +1758,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 #region DE
                 // The approval paragraph is printed only for C20_25 with the German UI language,
                 // and its text is hard-coded in German.
-                if (norm == Norm.C20_25 && GUI.sprache == "de-DE")
+                if (norm == Norm.EC && GUI.sprache == "de-DE")
                 {
                     row = table_x.AddRow();
                     cell = row.Cells[0];
@@ -1932,9 +1932,9 @@ namespace TelvoZo.Fensanor.Präsentation
         {
        
             #region Farbe für den Bestell Ausdruck
-            colorNachweis = new MigraDoc.DocumentObjectModel.Color(240, 240, 240);
-            colorÜberschrift = new MigraDoc.DocumentObjectModel.Color(210, 210, 210);
-            colorNachweisFehlgeschlagen = new MigraDoc.DocumentObjectModel.Color(255, 0, 0);
+            colorNachweis = new MigraDocCore.DocumentObjectModel.Color(240, 240, 240);
+            colorÜberschrift = new MigraDocCore.DocumentObjectModel.Color(210, 210, 210);
+            colorNachweisFehlgeschlagen = new MigraDocCore.DocumentObjectModel.Color(255, 0, 0);
             #endregion
 
             #region Ränder Einstellung

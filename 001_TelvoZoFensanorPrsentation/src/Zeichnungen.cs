@@ -833,12 +833,12 @@ namespace TelvoZo.Fensanor.Präsentation
 		{
 			switch (situation)
 			{
-				case Situation.Wanddurchbruch:
-				case Situation.Wandecke:
-				case Situation.Wandstoss:
+				case Situation.PlatteWand:
+				case Situation.WandWandStirnFlanke:
+				case Situation.WandWandStirnStirn:
 					return true;
-				case Situation.Bodenfuge:
-				case Situation.Deckenfuge:
+				case Situation.PlattePlatte:
+				case Situation.PlatteUnterzugsflanke:
 					return false;
 				default:
 					return false;
@@ -1747,7 +1747,7 @@ namespace TelvoZo.Fensanor.Präsentation
 				float asxAbstandGroß = graph_ops.setup_s_spacing(50, asxDurchmesser);
 				float breiteGesamt = dornKonfig.BreiteAsxGesamt + 100f;
 
-				if (fugenTyp == FugenTyp.Querkraftdorn)
+				if (fugenTyp == FugenTyp.LängsUndQuerverschieblich)
 				{
 					swhzy = dornKonfig.dorne[0].dornProdukt.abmessung.HöheDreiecksblechQ_mm;
 					swnzy = dornKonfig.dorne[0].dornProdukt.abmessung.BreiteDreiecksblechQ_mm;

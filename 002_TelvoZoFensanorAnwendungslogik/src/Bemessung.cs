@@ -34,6 +34,8 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             bool sindDorneGleich, bool flagErneuteBerechnung, bool flagErhöheBewehrung)
         {
             bool istDurchstanzenEingehalten = false;
+            // True when the check holds for every dowel of the last pass, not only for the last one.
+            bool sindAlleDorneEingehalten = false;
             bool istApproximationgenuegendGut;
 
             bool istRechterFugenrandErreicht;
@@ -99,6 +101,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             do
             {
                 i = 0;
+                sindAlleDorneEingehalten = true;
 
                 ///Beginn: Dornberechnung
                 do
@@ -159,6 +162,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                     // the local minimum-reinforcement result computed above; from here on it is
                     // the strategy's flag that ends both loops.
                     istDurchstanzenEingehalten = normDorn.IstDurchstanznachweisEingehalten(fuge, lastverlauf, dornKonfig, konfigTyp, fugenTyp, i, out istQuerkraftnachweisErforderlich, out istApproximationgenuegendGut);
+                    sindAlleDorneEingehalten = sindAlleDorneEingehalten && istDurchstanzenEingehalten;
                     // IstRechterFugenrandErreicht decides whether dorne[i] is the last dowel of
                     // the joint; if it never returns true, i runs past dorne.Count.
                     istRechterFugenrandErreicht = Helper.IstRechterFugenrandErreicht(dornKonfig, i);
@@ -208,7 +212,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                     break;
                 }
 
-            } while (!istDurchstanzenEingehalten && x < AsxIndexx2.Length && i2 < AsxIndexx2.Length);
+            } while (!sindAlleDorneEingehalten && x < AsxIndexx2.Length && i2 < AsxIndexx2.Length);
             /////<----Hier wird die Bewehrung auf einen Grenzzustand erhöht.
 
             if (x == AsxIndexx2.Length)
@@ -220,7 +224,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                 i2 = 0;
             }
 
-            return istDurchstanzenEingehalten;
+            return sindAlleDorneEingehalten;
         }
 
         /// <summary>
@@ -362,9 +366,8 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             ///Prüfung: Wenn Querkraftbedingungen nicht eingehalten sind, dann ist der Nachweis nicht eingehalten.
             for (int l = 0; l < dornKonfig.dorne.Count; l++)
             {
-                // Reads the flags of all dowels in dorne, including those not visited in this run
-                // when sindDorneGleich is set.
-                if (!dornKonfig.dorne[l].IstQuerkraftEingehalten && konfigTyp != KonfigTyp.Stirnseitig)
+                // With equal dowels only dorne[0] is checked in this run; the others keep unset flags.
+                if (!dornKonfig.dorne[l].IstQuerkraftEingehalten && !sindDorneGleich)
                 {
                     istQuerkraftEingehalten = false;
                     break;

@@ -19,7 +19,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             if (dornKonfig == null)
                 throw new ArgumentNullException("dornkonfig");
 
-            if (fugenTyp == FugenTyp.Dehnfuge)
+            if (fugenTyp == FugenTyp.Längsverschieblich)
             {
                 if (dornKonfig.dorne[id].dornProdukt.DornnameReinStandardtyp == "40") return 85.70f; //Querdehnfuge
                 if (dornKonfig.dorne[id].dornProdukt.DornnameReinStandardtyp == "50") return 101.00f;

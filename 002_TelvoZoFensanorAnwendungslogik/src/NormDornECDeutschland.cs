@@ -112,16 +112,16 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             // For types A and B the largest load of the configuration governs; C uses each dowel's
             // own load. Any other type leaves vEd at 0, so the check passes trivially.
             float vEd = 0;
-            if (konfigTyp == KonfigTyp.A) { vEd = dornKonfig.MaxVEd; }
-            if (konfigTyp == KonfigTyp.B) { vEd = dornKonfig.MaxVEd; }
-            if (konfigTyp == KonfigTyp.C) { vEd = dornKonfig.dorne[id].VEd; }
+            if (konfigTyp == KonfigTyp.GleicheDorne_KonstAbstand) { vEd = dornKonfig.MaxVEd; }
+            if (konfigTyp == KonfigTyp.GleicheDorne_VarAbstand) { vEd = dornKonfig.MaxVEd; }
+            if (konfigTyp == KonfigTyp.UnterschDorne_KonstAbstand) { vEd = dornKonfig.dorne[id].VEd; }
             istDurchstanznachweisEingehalten = dornKonfig.dorne[id].VRdc_DurchstQuer >= vEd ? true : false;
             if (istDurchstanznachweisEingehalten)
             {
                 // aus dem Dübelkatalog entnommen, max. Randabstand = Mindestabstand aus dem Dübelkatalog
                 float d = dornKonfig.dorne[id].bewehrung.Asx1Durchmesser;
                 float e = 0f;
-                if (fugenTyp == FugenTyp.Querfuge)
+                if (fugenTyp == FugenTyp.LängsUndQuerverschieblich)
                     e = dornKonfig.dorne[id].dornProdukt.mindestabstand.lcWirklichQ_mm;
                 else
                     e = dornKonfig.dorne[id].dornProdukt.mindestabstand.lcWirklichN_mm;
@@ -268,7 +268,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             // Annahme Lc1: nicht offiziell in NC
             float lc1 = 0;
             // Basis ist die vom Dornhersteller EHE – Abstandsmontagesystem definierte Breite dmin
-            if (fugenTyp == FugenTyp.Querfuge)
+            if (fugenTyp == FugenTyp.LängsUndQuerverschieblich)
                 lc1 = dornKonfig.dorne[id].dornProdukt.mindestabstand.lcWirklichQ_mm;
             else
                 lc1 = dornKonfig.dorne[id].dornProdukt.mindestabstand.lcWirklichN_mm;
@@ -294,9 +294,9 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             dornKonfig.dorne[id].kappaQuerkraft = BerechneKappa(d);
             //BSp in überkritischer Fuge immer maxVEd
             float vEd = 0;
-            if (konfigTyp == KonfigTyp.A) { vEd = dornKonfig.MaxVEd; }
-            if (konfigTyp == KonfigTyp.B) { vEd = dornKonfig.MaxVEd; }
-            if (konfigTyp == KonfigTyp.C) { vEd = dornKonfig.dorne[id].VEd; }
+            if (konfigTyp == KonfigTyp.GleicheDorne_KonstAbstand) { vEd = dornKonfig.MaxVEd; }
+            if (konfigTyp == KonfigTyp.GleicheDorne_VarAbstand) { vEd = dornKonfig.MaxVEd; }
+            if (konfigTyp == KonfigTyp.UnterschDorne_KonstAbstand) { vEd = dornKonfig.dorne[id].VEd; }
             // The out flag is set here, before any resistance is computed.
             dornKonfig.dorne[id].erfRhoL = BerechneErfRhoL(fuge, vEd, dornKonfig.dorne[id].kappaQuerkraft, bQS, d, out bewehrungsgradErfRhoLÜberschritten);
 

@@ -137,7 +137,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                 // The Standard and Baukasten pools come from different tables. Both are expected
                 // in ascending VRdS order, because the smaller-product search steps down by list
                 // index.
-                if (dornTyp == DornTyp.Standard)
+                if (dornTyp == DornTyp.Standardtyp)
                 {
                     // norm is passed by ref, so the repository may change it, and the later table
                     // reads then use the changed value.
@@ -411,7 +411,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                 dornKonfig.IstMindestdickeBauteileEingehalten = bemessung.IstMindestdickeBauteileEingehalten(fuge, dornKonfig, vorgabe, normDorn,
                                                                                                              istKonfigGleicheDorneUndAbständeKonstant);
                 // #### Mindestdicke der Bauteile wird nur für Wand relevant ####
-                if (situation == Situation.Wand)
+                if (situation == Situation.PlatteWand)
                 {
                     // Minimum wall thickness applies only to walls. Every other situation gets
                     // true, so the check never blocks a slab.
@@ -543,10 +543,10 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             string dornart = "";
             switch (fugenTyp)
             {
-                case FugenTyp.Längsfuge:
+                case FugenTyp.Längsverschieblich:
                     dornart = "Längs";
                     break;
-                case FugenTyp.LängsfugeUndQuerfuge:
+                case FugenTyp.LängsUndQuerverschieblich:
                     dornart = "LängsUndQuer";
                     break;
                 default:
@@ -677,7 +677,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                 if (dornProduktTemp.Dornname.Contains(vorgabe.Dornname))
                 {
                     // setze Dornprodukt
-                    if (dornTyp == DornTyp.Standard)
+                    if (dornTyp == DornTyp.Standardtyp)
                     {
                         dornProdukt = new DornProdukt(
                             dornProduktTemp.Dornname,
@@ -740,7 +740,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             DornProdukt dornProdukt = null;
             int kleinstesProdukt = 0;
 
-            if (dornTyp == DornTyp.Standard)
+            if (dornTyp == DornTyp.Standardtyp)
             {
                 dornProdukt = new DornProdukt(
                 dornPool[kleinstesProdukt].Dornname,
@@ -820,7 +820,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                     // letzter Test: wenn hmin == 0, dann wähle nächsten Dorn aus
                     if (dornPool[größtesProdukt].mindestabstand.hmin_mm > 0)
                     {
-                        if (dornTyp == DornTyp.Standard)
+                        if (dornTyp == DornTyp.Standardtyp)
                         {
                             dornProdukt = new DornProdukt(
                             dornPool[größtesProdukt].DornnameReinStandardtyp,
@@ -899,11 +899,11 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             {
                 switch (konfigTyp)
                 {
-                    case KonfigTyp.GleicheDorneMitKonstAbstand:
+                    case KonfigTyp.GleicheDorne_KonstAbstand:
                         dornKonfig = ErmittleDornKonfig_GleicheDorne_KonstAbstand(fuge, lastverlauf, dornProdukt, vorgabe, abstandDornTyp, istZusätzlicherDornErforderlich, neueAnzahlDorne,
                                                                                   IntegriereLastenVonRechtsNachLinks);
                         break;
-                    case KonfigTyp.GleicheDorneMitVarAbstand:
+                    case KonfigTyp.GleicheDorne_VarAbstand:
                         // bei symmetrischem Lastverlauf werden konstante Abstände verwendet
                         // wenn Lasten asymmetrisch auftreten, dann konstruiere Unsymmetrisch
                         if (Lastverlauf.IstLastverlaufSymmetrisch(lastverlauf, lastTyp, fuge))
@@ -1021,7 +1021,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             bool istAchsabstandGrößerAlsmaxDornabstand = achsabstand > maxDornabstand;
 
             // gleiche Dorne mit konstanten Achsabständen --> Achsabstand ist dynamisch
-            if (abstandDornTyp == AbstandDornTyp.AbstandDornGering && istAchsabstandGrößerAlsmaxDornabstand)
+            if (abstandDornTyp == AbstandDornTyp.GleicheBelastung5xh && istAchsabstandGrößerAlsmaxDornabstand)
             {
                 // Anzahl der Dorne anhand des maximalen Dornabstands
                 anzahlDorne = Convert.ToInt32(Math.Ceiling(fuge.Länge_mm / maxDornabstand));
@@ -1291,7 +1291,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
 
                 // With high spacing, extra dowels are merged or the mean load is raised until the
                 // count fits.
-                if (abstandDornTyp == AbstandDornTyp.AbstandDornHoch)
+                if (abstandDornTyp == AbstandDornTyp.Unbegrenzt)
                 {
                     // passe ggf. die Anzahl an Dornen an, falls ein Dorn zu viel ist
                     schwerpunktDorneListe = LöscheDornWennEinerZuvielIst(anzSchwerpunkte, anzahlDorne, calcDornlast,
@@ -1696,7 +1696,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                 wertMittleLast = Convert.ToInt32(wertMittleLast + 1);
 
                 // zusätzliches Prüfkriterium: maximaler Abstand überschritten?
-                if (abstandDornTyp != AbstandDornTyp.AbstandDornHoch)
+                if (abstandDornTyp != AbstandDornTyp.Unbegrenzt)
                 {
                     istAbstandÜberschritten = wertMittleLast > maxAbstand;
                 }
@@ -1781,7 +1781,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                 wertAbstandGesamt = wertMittleLast + wertDornabstand;
 
                 // zusätzliches Prüfkriterium: maximaler Abstand überschritten?
-                if (abstandDornTyp != AbstandDornTyp.AbstandDornHoch)
+                if (abstandDornTyp != AbstandDornTyp.Unbegrenzt)
                 {
                     istAbstandÜberschritten = wertAbstandGesamt > maxAbstand;
                 }
@@ -1828,8 +1828,8 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             #endregion
 
             // restliche Last am Fugenende wird einem letzten Dorn zugewiesen
-            bool istKonfigVarAbstandGering = konfigTyp == KonfigTyp.GleicheDorneMitVarAbstand &&
-                                              abstandDornTyp == AbstandDornTyp.AbstandDornGering;
+            bool istKonfigVarAbstandGering = konfigTyp == KonfigTyp.GleicheDorne_VarAbstand &&
+                                              abstandDornTyp == AbstandDornTyp.GleicheBelastung5xh;
             if (schwerpunktDorn.LastF > 0 && !istKonfigVarAbstandGering)
             {
                 int letztePositionSchwerpunkt = anzSchwerpunkte - 1;
@@ -2569,7 +2569,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             foreach (DornProdukt dornProdukt in dornPool)
             {
                 durchmesser = dornProdukt.DurchmesserDorn;
-                if (dornTyp == DornTyp.Standard)
+                if (dornTyp == DornTyp.Standardtyp)
                 {
                     dornProdukt.ankerkörper = repository.GetAnkerkörperStandard(maxFugenöffnung, dateipfad, durchmesser, ref norm);
                 }
@@ -2605,24 +2605,24 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             switch (norm)
             {
                 // norm dorn ec deutschland
-                case Norm.Deutschland:
+                case Norm.EC:
                     normDorn = new NormDornECDeutschland();
                     break;
 
                 // norm dorn zulassung nach schweizer Richtlinien
-                case Norm.Schweiz:
+                case Norm.SIA:
                     normDorn = new NormDornSIA();
                     break;
 
-                case Norm.Italien:
+                case Norm.ECItalien:
                     normDorn = new NormDornECItalien();
                     break;
 
-                case Norm.Polen:
+                case Norm.ECPolen:
                     normDorn = new NormDornECPolen();
                     break;
 
-                case Norm.Österreich:
+                case Norm.AS:
                     normDorn = new NormDornAS();
                     break;
             }
@@ -2662,7 +2662,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                             posDornpool--;
 
                             // assign Dorn
-                            if (dornTyp == DornTyp.Standard)
+                            if (dornTyp == DornTyp.Standardtyp)
                             {
                                 dornProdukt = new DornProdukt(
                                 dornPool[posDornpool].Dornname,
@@ -2695,6 +2695,8 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                                 dornPool[posDornpool].mindestabstand,
                                 dornPool[posDornpool].ankerkörper);
                             }
+
+                            dornProdukt.ErmittleDurchmesser();
 
                             // kleinerer Dorn vorhanden
                             istKleinererDornVorhanden = true;

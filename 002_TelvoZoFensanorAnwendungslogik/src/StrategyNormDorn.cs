@@ -52,7 +52,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             Single lc = 0.0F;
 
             // Ermittelt den Mindestabstand vom fugenrand in Abhängigkeit von der FugenTyp
-            if (fugenTyp == FugenTyp.QuerFuge) 
+            if (fugenTyp == FugenTyp.LängsUndQuerverschieblich) 
             {
                 // Writes the joint-type specific value back into the shared product data, so lc_mm
                 // changes for every caller that reads this product afterwards.
@@ -226,7 +226,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             Boolean eingehalten; 
             // Die Randabstände für Quer- und Nebenfuge werden an die Variable min zugewiesen
             Single min = dornKonfig.dorne[id].dornProdukt.mindestabstand.lcWirklichN_mm;
-            if (fugenTyp == FugenTyp.QuerFuge) // Querfuge 
+            if (fugenTyp == FugenTyp.LängsUndQuerverschieblich) // Querfuge 
             {
                 min = dornKonfig.dorne[id].dornProdukt.mindestabstand.lcWirklichQ_mm;
             }
@@ -370,7 +370,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
         internal static Boolean SindDorneGleichUndAbständeKonstant(KonfigTyp konfigTyp)
         {
  
-            if (konfigTyp == KonfigTyp.AbständeGleich)
+            if (konfigTyp == KonfigTyp.GleicheDorne_KonstAbstand)
             {
                 return true;
             }
@@ -385,7 +385,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
         /// <returns></returns>
         internal static Boolean SindDorneGleichUndAbständeVariabel(KonfigTyp konfigTyp)
         {
-            if (konfigTyp == KonfigTyp.AbständeUngleich)
+            if (konfigTyp == KonfigTyp.GleicheDorne_VarAbstand)
             {
                 return true;
             }

@@ -71,8 +71,7 @@ namespace TelvoZo.Fensanor.Datenmodell
             float maxFugenöffnung,
             string betonfestigkeitsklasse)
         {
-            // Both length fields are assigned because the Länge_mm getter reads länge_m. A length
-            // of 3200 mm is kept here as 3.2 m.
+            // Both length fields are assigned: a length of 3200 mm is kept as 3200 mm and 3.2 m.
             Länge_mm = länge;
             Länge_m = länge/1000f;
             PlattendickeLinks_mm = PlattendickeLinks;
@@ -226,8 +225,7 @@ namespace TelvoZo.Fensanor.Datenmodell
         {
             get
             {
-                // Derived from the metre field, not from länge_mm: 3.2 m reads back as 3200 mm.
-                return länge_m * 1000;
+                return länge_mm;
             }
             set
             {

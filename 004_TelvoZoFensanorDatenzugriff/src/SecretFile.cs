@@ -126,7 +126,7 @@ namespace TelvoZo.Fensanor.Datenzugriff
                 des.KeySize = 64;
                 des.GenerateKey();
                 savedKey = des.Key;
-                savedKey[0] = 0x00;
+                savedKey[0] = 0x46;
                 savedKey[1] = 0x00;
                 savedKey[2] = 0x00;
                 savedKey[3] = 0x00;
