@@ -16,10 +16,23 @@ namespace TelvoZo.Fensanor.Tests
             Exception error = null;
             Thread thread = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            // A message box left open by a failing path would block the run: fail instead.
+            if (!thread.Join(TimeSpan.FromSeconds(60)))
+                throw new TimeoutException("GUI code did not return (a message box left open?)");
             if (error != null)
                 throw new Exception(error.Message, error);
+        }
+
+        /// <summary>
+        /// A new main window. The program makes one per process; its static flag that the tree is
+        /// built would otherwise carry over from the window of an earlier test.
+        /// </summary>
+        public static GUI New()
+        {
+            typeof(GUI).GetField("flagTreeInitialisiert", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+            return new GUI();
         }
 
         public static object Call(object target, string method, params object[] args)

@@ -11,7 +11,7 @@ namespace TelvoZo.Fensanor.Tests
         {
             Gui.Run(() =>
             {
-                GUI gui = new GUI();
+                GUI gui = Gui.New();
                 Assert.Equal(ConfigurationManager.AppSettings["ProduktnameSoftware"] + " - Version " + ConfigurationManager.AppSettings["Versionsnummer"], gui.Text);
                 Assert.Single(gui.tvProjektverwaltung.Nodes);
                 Assert.NotEmpty(gui.tvProjektverwaltung.Nodes[0].Nodes);
