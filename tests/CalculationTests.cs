@@ -31,5 +31,47 @@ namespace TelvoZo.Fensanor.Tests
                 Assert.All(liste, k => Assert.All(k.dorne, d => Assert.True(d.dornProdukt.DurchmesserDorn > 0)));
             });
         }
+    
+
+        [Fact]
+        public void VariableSpacingHoldsForAFallingLoadAsForTheMirroredOne()
+        {
+            Gui.Run(() =>
+            {
+                GUI gui = Gui.New();
+                Gui.Field<ComboBox>(gui, "cbDornabstand").SelectedIndex = 1;
+                DataGridView streckenlasten = Gui.Field<DataGridView>(gui, "dataGridStreckenlasten");
+                int steigend = Calculate(gui).Count(k => k.IstDornKonfigGültig);
+                streckenlasten[2, 0].Value = "120";
+                streckenlasten[3, 0].Value = "0";
+                Assert.Equal(steigend, Calculate(gui).Count(k => k.IstDornKonfigGültig));
+                Assert.True(steigend > 0);
+            });
+        }
+
+        [Fact]
+        public void AddedLineLoadRowKeepsTheRowBeforeIt()
+        {
+            Gui.Run(() =>
+            {
+                GUI gui = Gui.New();
+                DataGridView streckenlasten = Gui.Field<DataGridView>(gui, "dataGridStreckenlasten");
+                streckenlasten.CurrentCell = streckenlasten[3, 0];
+                Gui.Call(gui, "btnLinienlastHinzufügen_Click", null, null);
+                Assert.Equal("120", streckenlasten[3, 0].Value.ToString());
+                streckenlasten[2, 1].Value = "10";
+                streckenlasten[3, 1].Value = "10";
+                // 192 kN of the first row and 10 kN/m over 3.2 m of the second.
+                Assert.All(Calculate(gui), k => Assert.Equal(224.0, k.dorne.Sum(d => d.VEd), 0));
+            });
+        }
+
+        [Fact]
+        public void JointLengthInMillimetresReadsBackAsSet()
+        {
+            Fuge fuge = new Fuge();
+            fuge.Länge_mm = 5000;
+            Assert.Equal(5000, fuge.Länge_mm);
+        }
     }
 }

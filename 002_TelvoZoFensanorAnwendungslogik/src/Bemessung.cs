@@ -34,8 +34,6 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             bool sindDorneGleich, bool flagErneuteBerechnung, bool flagErhöheBewehrung)
         {
             bool istDurchstanzenEingehalten = false;
-            // True when the check holds for every dowel of the last pass, not only for the last one.
-            bool sindAlleDorneEingehalten = false;
             bool istApproximationgenuegendGut;
 
             bool istRechterFugenrandErreicht;
@@ -101,7 +99,6 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             do
             {
                 i = 0;
-                sindAlleDorneEingehalten = true;
 
                 ///Beginn: Dornberechnung
                 do
@@ -162,7 +159,6 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                     // the local minimum-reinforcement result computed above; from here on it is
                     // the strategy's flag that ends both loops.
                     istDurchstanzenEingehalten = normDorn.IstDurchstanznachweisEingehalten(fuge, lastverlauf, dornKonfig, konfigTyp, fugenTyp, i, out istQuerkraftnachweisErforderlich, out istApproximationgenuegendGut);
-                    sindAlleDorneEingehalten = sindAlleDorneEingehalten && istDurchstanzenEingehalten;
                     // IstRechterFugenrandErreicht decides whether dorne[i] is the last dowel of
                     // the joint; if it never returns true, i runs past dorne.Count.
                     istRechterFugenrandErreicht = Helper.IstRechterFugenrandErreicht(dornKonfig, i);
@@ -212,7 +208,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                     break;
                 }
 
-            } while (!sindAlleDorneEingehalten && x < AsxIndexx2.Length && i2 < AsxIndexx2.Length);
+            } while (!istDurchstanzenEingehalten && x < AsxIndexx2.Length && i2 < AsxIndexx2.Length);
             /////<----Hier wird die Bewehrung auf einen Grenzzustand erhöht.
 
             if (x == AsxIndexx2.Length)
@@ -224,7 +220,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                 i2 = 0;
             }
 
-            return sindAlleDorneEingehalten;
+            return istDurchstanzenEingehalten;
         }
 
         /// <summary>
@@ -248,6 +244,8 @@ namespace TelvoZo.Fensanor.Anwendungslogik
         {
 
             bool istQuerkraftEingehalten = false;
+            // True when the check holds for every dowel of the pass, not only for the last one.
+            bool sindAlleDorneEingehalten = false;
             bool istRechterFugenrandErreicht;
 
             /////Zähler der Durchläufe (wird bei Null gestartet, da zuerst geprüft wird).
@@ -295,6 +293,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
 
                 /////Zuweisen, mit welcher Bewehrung mit welchem BSD gestartet wird.
                 i = 0;
+                sindAlleDorneEingehalten = true;
 
                 do
                 {
@@ -311,6 +310,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
 
                     istQuerkraftEingehalten = normDorn.IstQuerkraftnachweisEingehalten(fuge, lastverlauf, dornKonfig, konfigTyp, fugenTyp, i, out istQuerkraftAusnutzungZuHoch);
                     dornKonfig.dorne[i].IstQuerkraftEingehalten = istQuerkraftEingehalten;
+                    sindAlleDorneEingehalten = sindAlleDorneEingehalten && istQuerkraftEingehalten;
                     // Too high a shear utilisation ends the check at once, with no further raise
                     // of the added bars; dowels after i keep the flags of an earlier run.
                     if (istQuerkraftAusnutzungZuHoch)
@@ -349,7 +349,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                     break;
                 }
 
-            } while (!istQuerkraftEingehalten && AsxindexKopiert < AsxIndexx2.Length && AsyindexKopiert < AsyIndexx2.Length &&
+            } while (!sindAlleDorneEingehalten && AsxindexKopiert < AsxIndexx2.Length && AsyindexKopiert < AsyIndexx2.Length &&
                 istBewehrungInnerhalbBetonstegRechts);
 
             /////<----Hier wird die Bewehrung auf einen Grenzzustand erhöht.
