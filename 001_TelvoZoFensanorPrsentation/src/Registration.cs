@@ -164,7 +164,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private void btnCancel_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show(Datenmodell.Sprache.SureToExit, Datenmodell.Sprache.ProduktnameSoftware, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                Application.Exit();
+                Environment.Exit(0);
         }
 
         protected override void Dispose(bool disposing)
@@ -251,10 +251,8 @@ namespace TelvoZo.Fensanor.Präsentation
             this.btnOk = this.NewButton(366, 524, 100, new EventHandler(this.btnOk_Click));
             this.btnCancel = this.NewButton(472, 524, 100, new EventHandler(this.btnCancel_Click));
             this.AcceptButton = this.btnOk;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Silver;
-            this.ClientSize = new System.Drawing.Size(584, 561);
+            this.ClientSize = new System.Drawing.Size(584, 590);
             this.ControlBox = false;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Name = "Registration";
