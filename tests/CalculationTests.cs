@@ -27,6 +27,8 @@ namespace TelvoZo.Fensanor.Tests
                 Assert.All(liste, k => Assert.Equal(192.0, k.dorne.Sum(d => d.VEd), 0));
                 DornKonfiguration wirtschaftlich = Assert.Single(liste, k => k.IstDornKonfigWirtschaftlichsteLösung);
                 Assert.True(wirtschaftlich.IstDornKonfigGültig);
+                // Equal dowels with constant spacing: the first dowel's shear check stands for all.
+                Assert.All(liste.Where(k => k.IstQuerkraftnachweisErforderlich), k => Assert.Equal(k.dorne[0].IstQuerkraftEingehalten, k.IstQuerkraftEingehalten));
                 // Every product, not only the first of the pool, carries its diameter.
                 Assert.All(liste, k => Assert.All(k.dorne, d => Assert.True(d.dornProdukt.DurchmesserDorn > 0)));
             });
