@@ -227,9 +227,9 @@ namespace TelvoZo.Fensanor.Präsentation
                 lblAnzahlGleicherFugen.Text = res_man.GetString("lblAnzahlGleicheFugen");
 
                 gbEingabe.Text = res_man.GetString("gbEingabe");
-                // groupBoxGrafik is a field, so the translated caption survives later caption
-                // changes. gbAusgabe takes groupBoxAusgabe, which is not loaded in this method, so
-                // it keeps its earlier value in the new language.
+                // groupBoxAusgabe and groupBoxGrafik are fields, so the translated captions survive
+                // later caption changes.
+                groupBoxAusgabe = res_man.GetString("gbErgebnis");
                 groupBoxGrafik = res_man.GetString("gbGrafik");
                 gbAusgabe.Text = groupBoxAusgabe;
                 gbGrafik.Text = groupBoxGrafik;
