@@ -194,6 +194,18 @@ namespace TelvoZo.Fensanor.Präsentation
                     tsMnuItmTschechisch_Click(sender, e);
                     tsMnuItmNormCZ_Click(sender, e);
                     break;
+                case "fr-FR":
+                    tsMnuItmFranzösisch_Click(sender, e);
+                    tsMnuItmNormD_Click(sender, e);
+                    break;
+                case "sv-SE":
+                    tsMnuItmSchwedisch_Click(sender, e);
+                    tsMnuItmNormSchweden_Click(sender, e);
+                    break;
+                case "da-DK":
+                    tsMnuItmDänisch_Click(sender, e);
+                    tsMnuItmNormDänemark_Click(sender, e);
+                    break;
                 case "sl-SI":
                     tsMnuItmSlowenisch_Click(sender, e);
                     tsMnuItmNormSLO_Click(sender, e);
