@@ -622,7 +622,7 @@ namespace TelvoZo.Fensanor.Präsentation
                     // form no longer shows the deleted position.
                     WeiseDornProjektObjektenZu_Flach(0);
                     WerteInGuiLaden();
-                    tvProjektverwaltung.Nodes.Remove(tvProjektverwaltung.SelectedNode);
+                    tvProjektverwaltung.SelectedNode.Remove();
 
                     // After deletion the first position is selected, and AfterSelect is called by
                     // hand with null args; ZeigeGewähltePosition does not use them.

@@ -572,7 +572,6 @@ namespace TelvoZo.Fensanor.Präsentation
             this.tvProjektverwaltung.Name = "tvProjektverwaltung";
             this.tvProjektverwaltung.Size = new System.Drawing.Size(252, 251);
             this.tvProjektverwaltung.TabIndex = 1;
-            this.tvProjektverwaltung.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvProjektverwaltung_AfterSelect);
             // 
             // btnPositionKopieren
             // 
