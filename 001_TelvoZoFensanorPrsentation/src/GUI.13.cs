@@ -623,14 +623,7 @@ namespace TelvoZo.Fensanor.Präsentation
                     dornKonfigHilfsListe.Add((DornKonfiguration)hilfeDk.Clone());
                 }
 
-                if (this.dornProjektListe[id].dornKonfigListe == null)
-                {
-                    this.dornProjektListe[id].dornKonfigListe = new List<DornKonfiguration>();
-                }
-                else
-                {
-                    this.dornProjektListe[id].dornKonfigListe.Clear();
-                }
+                this.dornProjektListe[id].dornKonfigListe = new List<DornKonfiguration>();
 
                 foreach (DornKonfiguration dk in dornKonfigHilfsListe)
                 {

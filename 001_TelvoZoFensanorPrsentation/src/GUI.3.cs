@@ -533,9 +533,8 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             try
             {
-                // The flag changes how btnNeuePosition_Click and tvProjektverwaltung_AfterSelect
-                // behave. The finally block clears it, so an exception cannot leave the form in
-                // copy mode.
+                // The flag changes how btnNeuePosition_Click behaves. The finally block clears it,
+                // so an exception cannot leave the form in copy mode.
                 flagPositionKopieren = true;
                 bool exists = false;
                 // Only a position node can be copied. The root and its three fixed child nodes are
@@ -864,9 +863,7 @@ namespace TelvoZo.Fensanor.Präsentation
                         // Stored for ZeigeGewähltePosition's fallback when a node text cannot be
                         // read.
                         letzteGewähltePosition = positionInListTv;
-                        // While copying, the form's objects must stay those of the source
-                        // position, so they are not reassigned from the selection.
-                        if (!flagPositionKopieren) { WeiseDornProjektObjektenZu_Flach(positionInListProj); }
+                        WeiseDornProjektObjektenZu_Flach(positionInListProj);
                         WerteInGuiLaden();
                     }
 
