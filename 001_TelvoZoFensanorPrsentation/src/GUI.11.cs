@@ -448,6 +448,7 @@ private void Bt_dxf_Click(object sender, EventArgs e)
 
             fuge.Kurzbeschreibung = tbKurzbeschreibung.Text;
             fuge.Bemerkung = tbBemerkung.Text;
+            fuge.AnzGleicheFugen = Convert.ToInt32(tbAnzahlGleicherFugen.Text);
             fuge.Länge_mm = Convert.ToSingle(tbLängeFuge.Text) * 1000f;
             fuge.Länge_m = Convert.ToSingle(tbLängeFuge.Text);
             if (fuge.Länge_m > 20 && fugenTyp == FugenTyp.Längsverschieblich)

@@ -598,6 +598,7 @@ namespace TelvoZo.Fensanor.Präsentation
                     //Lade Fugenarten
                     this.tbKurzbeschreibung.Text = fuge.Kurzbeschreibung;
                     this.tbBemerkung.Text = fuge.Bemerkung;
+                    this.tbAnzahlGleicherFugen.Text = fuge.AnzGleicheFugen.ToString();
 
 
                     //Lade FugenBasisdaten in GUI
