@@ -358,6 +358,9 @@ namespace TelvoZo.Fensanor.Präsentation
                 // follows it. For example, saved positions 1, 2 and 5 lead to the next position
                 // being numbered after 5.
                 DornProjekt.Positionsnr = dornProjListe[dornProjListe.Count - 1].PosNrGui;
+                // Deserializing runs no counting constructor, so the count is set to the read
+                // positions: btnNeuePosition_Click takes AnzObjekte - 1 as the new entry's index.
+                DornProjekt.AnzObjekte = dornProjListe.Count;
             }
 
             return dornProjListe;

@@ -424,6 +424,14 @@ namespace TelvoZo.Fensanor.Präsentation
                 // The new list is replaced immediately by the result of ReadProjectFromFile.
                 List<DornProjekt> tmpDornKonfigListe = new List<DornProjekt>(); // lade die Klasse, welche alle Projektparameter enthält, dann kann " WerteInGuiLaden()" die Parameter schreiben
                 tmpDornKonfigListe = this.ReadProjectFromFile(sender, e);
+                // As after Open (tsBtnÖffnen_Click): the read list becomes the project and its
+                // first position is loaded; the file name is kept from the start argument.
+                if (tmpDornKonfigListe != null)
+                {
+                    this.dornProjektListe = tmpDornKonfigListe;
+                    this.WeiseDornProjektObjektenZu_Tief(0);
+                    this.projektdaten.DateinameProjektdatei = dateiname;
+                }
 
                 return tmpDornKonfigListe;
             }
