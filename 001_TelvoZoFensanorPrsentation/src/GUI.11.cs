@@ -805,7 +805,7 @@ private void Bt_dxf_Click(object sender, EventArgs e)
 
                     //Schreibe NormID
                     xw.WriteStartElement("Variable");
-                    xw.WriteAttributeString("norm", norm.ToString());
+                    xw.WriteAttributeString("norm", projektdaten.NormAnzeigeGui);
                     xw.WriteEndElement();
 
                     //Schreibe Sprache

@@ -101,9 +101,11 @@ namespace TelvoZo.Fensanor.Präsentation
                     reader.Close();
                 }
                 // Each language case also calls a standard handler, and that handler overwrites
-                // projektdaten.NormAnzeigeGui. switchNorm therefore switches on whatever value
-                // this call left behind.
+                // projektdaten.NormAnzeigeGui, so the code read from the file is set again before
+                // switchNorm.
+                string normGelesen = projektdaten.NormAnzeigeGui;
                 switchSprache();
+                projektdaten.NormAnzeigeGui = normGelesen;
                 // This runs after switchSprache, so the standard it selects is the last one
                 // applied. It also sets the final highlight and button text.
                 switchNorm();
@@ -214,8 +216,8 @@ namespace TelvoZo.Fensanor.Präsentation
         }
 
         /// <summary>
-        /// Selects the menu entry for the code held in NormAnzeigeGui. "NZ", "SE" and "DK", which
-        /// their handlers write, have no case here. Like any unknown code, they end up as "D".
+        /// Selects the menu entry for the code held in NormAnzeigeGui. Any unknown code ends up as
+        /// "D".
         /// </summary>
         private void switchNorm()
         {
@@ -263,6 +265,18 @@ namespace TelvoZo.Fensanor.Präsentation
 
                 case "UA":
                     tsMnuItmNormUA_Click(sender, e);
+                    break;
+
+                case "NZ":
+                    tsMnuItmNeuseeland_Click(sender, e);
+                    break;
+
+                case "SE":
+                    tsMnuItmNormSchweden_Click(sender, e);
+                    break;
+
+                case "DK":
+                    tsMnuItmNormDänemark_Click(sender, e);
                     break;
 
                 // This also covers null, so a settings file without a "norm" attribute still ends
@@ -555,7 +569,6 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             SaveOnClosing();
             norm = Norm.EC;
-            // Stores "SE". switchNorm has no case for it, so a saved "SE" is restored as "D".
             projektdaten.NormAnzeigeGui = "SE";
             tsDdMnuBtnNorm.Text = Sprache.NormAnzeige + " (" + projektdaten.NormAnzeigeGui + ")";
 
@@ -581,7 +594,6 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             SaveOnClosing();
             norm = Norm.EC;
-            // Stores "DK", which likewise falls to "D" in switchNorm.
             projektdaten.NormAnzeigeGui = "DK";
             tsDdMnuBtnNorm.Text = Sprache.NormAnzeige + " (" + projektdaten.NormAnzeigeGui + ")";
 
