@@ -1,0 +1,326 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TelvoZo.Fensanor.Datenmodell;
+using TelvoZo.Fensanor.Präsentation;
+using Xunit;
+
+namespace TelvoZo.Fensanor.Tests
+{
+    /// <summary>
+    /// Projects and positions: new, open, save, save as, open at start, positions, the save prompt and the
+    /// standard kept between runs, each through the GUI's own handlers on a shown main window.
+    /// </summary>
+    public class ProjectTests
+    {
+        static readonly string Ordner = Path.Combine(Path.GetTempPath(), "fensanor-projekttests-" + Guid.NewGuid().ToString("N"));
+
+        [Fact]
+        public void SaveAsThenOpenGivesSamePositionsInputsAndResults()
+        {
+            string datei = Datei("speichern.egd");
+            Ausführen(dialoge =>
+            {
+                dialoge.Datei = datei;
+                GUI gui = NeueGui();
+                gui.tbKurzbeschreibung.Text = "Achse B";
+                gui.tbAnzahlGleicherFugen.Text = "4";
+                Gui.Call(gui, "tsBtnBerechnen_Click", null, EventArgs.Empty);
+                int ergebnisse = Liste(gui)[0].dornKonfigListe.Count;
+                Assert.NotEqual(0, ergebnisse);
+                Gui.Call(gui, "tsMnuItmSpeichernUnter_Click", null, EventArgs.Empty);
+                // Save after Save as writes to the same file.
+                Gui.Call(gui, "btnNeuePosition_Click", null, EventArgs.Empty);
+                Gui.Call(gui, "tsBtnSpeichern_Click", null, EventArgs.Empty);
+                Assert.Equal(1, dialoge.Dateidialoge);
+
+                GUI geöffnet = NeueGui();
+                Gui.Call(geöffnet, "tsBtnÖffnen_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { 1, 2 }, Liste(geöffnet).Select(p => p.PosNrGui));
+                Assert.Equal(new[] { "Position 1", "Position 2" }, Positionsknoten(geöffnet));
+                Assert.Equal("Achse B", geöffnet.tbKurzbeschreibung.Text);
+                Assert.Equal("4", geöffnet.tbAnzahlGleicherFugen.Text);
+                Assert.Equal(ergebnisse, Liste(geöffnet)[0].dornKonfigListe.Count);
+                Assert.Equal(datei, Gui.Field<Projekt>(geöffnet, "projektdaten").DateinameProjektdatei);
+            });
+        }
+
+        [Fact]
+        public void OpenAtStartLoadsThePositionsAndANewPositionFollowsThem()
+        {
+            string datei = Datei("start.egd");
+            Ausführen(dialoge =>
+            {
+                GUI gui = NeueGui();
+                Gui.Call(gui, "btnNeuePosition_Click", null, EventArgs.Empty);
+                Gui.Call(gui, "btnNeuePosition_Click", null, EventArgs.Empty);
+                Gui.Field<Projekt>(gui, "projektdaten").DateinameProjektdatei = datei;
+                Gui.Call(gui, "tsBtnSpeichern_Click", null, EventArgs.Empty);
+
+                // As program.cs does with "Fensanor.exe <file> OpenDocument".
+                GUI start = NeueGui();
+                start.ProjektÖffnenBeimStart(null, null, datei);
+                start.WerteInGuiLaden();
+                start.TreeViewErneutAufbauen();
+                Assert.Equal(3, Liste(start).Count);
+                Assert.Equal(new[] { "Position 1", "Position 2", "Position 3" }, Positionsknoten(start));
+
+                // The next position is appended as number 4, and the form then edits it, not an opened one.
+                Gui.Call(start, "btnNeuePosition_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { 1, 2, 3, 4 }, Liste(start).Select(p => p.PosNrGui));
+                Assert.Same(Liste(start)[3].fuge, Gui.Field<Fuge>(start, "fuge"));
+            });
+        }
+
+        [Fact]
+        public void SelectingAPositionLoadsItsInputsOnce()
+        {
+            Ausführen(dialoge =>
+            {
+                GUI gui = NeueGui();
+                gui.tbAnzahlGleicherFugen.Text = "4";
+                Gui.Call(gui, "tsBtnBerechnen_Click", null, EventArgs.Empty);
+                Assert.Equal(4, Liste(gui)[0].fuge.AnzGleicheFugen);
+
+                Gui.Call(gui, "btnNeuePosition_Click", null, EventArgs.Empty);
+                Assert.Equal("1", gui.tbAnzahlGleicherFugen.Text);
+                gui.tvProjektverwaltung.SelectedNode = gui.tvProjektverwaltung.Nodes[0].Nodes[0].Nodes[0];
+                Assert.Equal("4", gui.tbAnzahlGleicherFugen.Text);
+                Assert.Equal("1", gui.tbPosition.Text);
+
+                // One subscription: a selection runs the handler once.
+                object schlüssel = typeof(TreeView).GetField("AfterSelectEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                EventHandlerList ereignisse = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gui.tvProjektverwaltung);
+                Assert.Single(ereignisse[schlüssel].GetInvocationList());
+            });
+        }
+
+        [Fact]
+        public void CopyAndDeleteChangeListAndTreeAlike()
+        {
+            Ausführen(dialoge =>
+            {
+                GUI gui = NeueGui();
+                TreeNodeCollection positionen = gui.tvProjektverwaltung.Nodes[0].Nodes[0].Nodes;
+                gui.tbKurzbeschreibung.Text = "Vorlage";
+                Gui.Call(gui, "tsBtnBerechnen_Click", null, EventArgs.Empty);
+                gui.tvProjektverwaltung.SelectedNode = positionen[0];
+                Gui.Call(gui, "btnPositionKopieren_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Position 1", "Position 2" }, Positionsknoten(gui));
+                Assert.Equal(2, Liste(gui).Count);
+                Assert.Equal("Vorlage", Liste(gui)[1].fuge.Kurzbeschreibung);
+                // The form now edits the copy, not the position it was copied from.
+                gui.cbMaxFugenöffnung.Text = "20";
+                Gui.Call(gui, "cbMaxFugenöffnung_Leave", null, EventArgs.Empty);
+                Assert.Equal(20f, Liste(gui)[1].fuge.MaxFugenöffnung_mm);
+                Assert.NotEqual(20f, Liste(gui)[0].fuge.MaxFugenöffnung_mm);
+                Assert.NotEmpty(Liste(gui)[0].dornKonfigListe);
+
+                Gui.Call(gui, "btnNeuePosition_Click", null, EventArgs.Empty);
+                gui.tvProjektverwaltung.SelectedNode = positionen[1];
+                Gui.Call(gui, "btnPositionLöschen_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { 1, 3 }, Liste(gui).Select(p => p.PosNrGui));
+                Assert.Equal(new[] { "Position 1", "Position 3" }, Positionsknoten(gui));
+
+                // The first position is never deleted.
+                gui.tvProjektverwaltung.SelectedNode = positionen[0];
+                Gui.Call(gui, "btnPositionLöschen_Click", null, EventArgs.Empty);
+                Assert.Equal(2, Liste(gui).Count);
+                Assert.Equal(2, positionen.Count);
+            });
+        }
+
+        [Fact]
+        public void NewProjectStartsAgainWithOnePosition()
+        {
+            Ausführen(dialoge =>
+            {
+                GUI gui = NeueGui();
+                Gui.Call(gui, "btnNeuePosition_Click", null, EventArgs.Empty);
+                Gui.Field<Projekt>(gui, "projektdaten").DateinameProjektdatei = Datei("alt.egd");
+                Gui.Call(gui, "tsBtnNeu_Click", null, EventArgs.Empty);
+                Assert.Single(Liste(gui));
+                Assert.Equal(new[] { "Position 1" }, Positionsknoten(gui));
+                Assert.Null(Gui.Field<Projekt>(gui, "projektdaten").DateinameProjektdatei);
+            });
+        }
+
+        [Fact]
+        public void ExitAsksToSaveAModifiedProject()
+        {
+            string ja = Datei("ja.egd"), nein = Datei("nein.egd");
+            Ausführen(dialoge =>
+            {
+                foreach (string datei in new[] { ja, nein })
+                {
+                    GUI gui = NeueGui();
+                    Gui.Field<Projekt>(gui, "projektdaten").DateinameProjektdatei = datei;
+                    gui.cbMaxFugenöffnung.Text = "20";
+                    Gui.Call(gui, "cbMaxFugenöffnung_Leave", null, EventArgs.Empty);
+                    dialoge.Knopf = datei == ja ? "Yes" : "No";
+                    Gui.Call(gui, "GUI_FormClosing", gui, null);
+                    Assert.Equal(new[] { Sprache.FrageProjektSpeichern }, dialoge.Abholen());
+                }
+            });
+            Assert.Equal(20f, GUI.DeserializeObjectDornProjekteListe(ja)[0].fuge.MaxFugenöffnung_mm);
+            Assert.False(File.Exists(nein));
+        }
+
+        [Fact]
+        public void OpeningAFileThatIsNotAProjectKeepsTheCurrentProject()
+        {
+            string datei = Datei("kein-projekt.egd");
+            File.WriteAllText(datei, "kein Projekt");
+            Ausführen(dialoge =>
+            {
+                dialoge.Datei = datei;
+                GUI gui = NeueGui();
+                Gui.Call(gui, "btnNeuePosition_Click", null, EventArgs.Empty);
+                Gui.Call(gui, "tsBtnÖffnen_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { Sprache.ErrorDateiÖffnen }, dialoge.Abholen());
+                Assert.Equal(2, Liste(gui).Count);
+                Assert.Equal(2, Positionsknoten(gui).Length);
+
+                GUI start = NeueGui();
+                Assert.Null(start.ProjektÖffnenBeimStart(null, null, datei));
+                Assert.Equal(new[] { Sprache.ErrorDateiÖffnen }, dialoge.Abholen());
+                Assert.Single(Liste(start));
+            });
+        }
+
+        [Fact]
+        public void StandardSurvivesARestart()
+        {
+            Ausführen(dialoge =>
+            {
+                GUI gui = NeueGui();
+                Gui.Call(gui, "tsMnuItmNormDänemark_Click", null, EventArgs.Empty);
+                Gui.Call(gui, "GUI_FormClosing", gui, null);
+
+                GUI neu = NeueGui();
+                Assert.Equal("DK", Gui.Field<Projekt>(neu, "projektdaten").NormAnzeigeGui);
+                Assert.EndsWith("(DK)", neu.tsDdMnuBtnNorm.Text);
+                Assert.Equal(Norm.EC, Gui.Field<Norm>(neu, "norm"));
+
+                // Back to the default for the other tests of this profile.
+                Gui.Call(neu, "tsMnuItmNormD_Click", null, EventArgs.Empty);
+                Gui.Call(neu, "GUI_FormClosing", neu, null);
+            });
+        }
+
+        /// <summary>
+        /// Runs a test on the GUI thread while Mono's own modal dialogs are answered; a message box that
+        /// the test did not collect with Abholen fails it.
+        /// </summary>
+        static void Ausführen(Action<Dialoge> test)
+        {
+            Gui.Run(() =>
+            {
+                try
+                {
+                    using (Dialoge dialoge = new Dialoge())
+                    {
+                        test(dialoge);
+                        Assert.Empty(dialoge.Abholen());
+                    }
+                }
+                finally
+                {
+                    BaumNichtInitialisiert();
+                }
+            });
+        }
+
+        /// <summary>
+        /// The main window, shown as the program shows it (the tree reports selections only once it has a
+        /// window).
+        /// </summary>
+        static GUI NeueGui()
+        {
+            BaumNichtInitialisiert();
+            GUI gui = new GUI();
+            gui.Show();
+            return gui;
+        }
+
+        /// <summary>
+        /// The program makes one GUI per process. Its static flagTreeInitialisiert, once set, makes the
+        /// next GUI rename tree nodes before it has built them (error box 0x063), so it is cleared before
+        /// each GUI here and after each test, as a fresh process has it.
+        /// </summary>
+        static void BaumNichtInitialisiert()
+        {
+            typeof(GUI).GetField("flagTreeInitialisiert", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+        }
+
+        static string Datei(string name)
+        {
+            Directory.CreateDirectory(Ordner);
+            return Path.Combine(Ordner, name);
+        }
+
+        static List<DornProjekt> Liste(GUI gui)
+        {
+            return Gui.Field<List<DornProjekt>>(gui, "dornProjektListe");
+        }
+
+        static string[] Positionsknoten(GUI gui)
+        {
+            return gui.tvProjektverwaltung.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+        }
+
+        /// <summary>
+        /// Answers Mono's modal dialogs from a timer on the GUI thread: a file dialog gets Datei typed in and
+        /// is confirmed; a message box is answered with Knopf (else its last button) and its text is kept.
+        /// </summary>
+        sealed class Dialoge : IDisposable
+        {
+            public string Datei;
+            public string Knopf = "OK";
+            public int Dateidialoge;
+            readonly List<string> meldungen = new List<string>();
+            readonly Timer timer = new Timer { Interval = 100 };
+
+            public Dialoge()
+            {
+                timer.Tick += (s, a) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        string art = form.GetType().FullName;
+                        if (art == "System.Windows.Forms.CommonDialog+DialogForm")
+                        {
+                            Dateidialoge++;
+                            form.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = Datei;
+                            form.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                        }
+                        else if (art == "System.Windows.Forms.MessageBox+MessageBoxForm")
+                        {
+                            meldungen.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+                            Button[] knöpfe = form.Controls.OfType<Button>().ToArray();
+                            (knöpfe.FirstOrDefault(b => b.Text == Knopf) ?? knöpfe.Last()).PerformClick();
+                        }
+                    }
+                };
+                timer.Start();
+            }
+
+            public string[] Abholen()
+            {
+                string[] abgeholt = meldungen.ToArray();
+                meldungen.Clear();
+                return abgeholt;
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+    }
+}
