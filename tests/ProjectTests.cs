@@ -220,17 +220,10 @@ namespace TelvoZo.Fensanor.Tests
         {
             Gui.Run(() =>
             {
-                try
+                using (Dialoge dialoge = new Dialoge())
                 {
-                    using (Dialoge dialoge = new Dialoge())
-                    {
-                        test(dialoge);
-                        Assert.Empty(dialoge.Abholen());
-                    }
-                }
-                finally
-                {
-                    BaumNichtInitialisiert();
+                    test(dialoge);
+                    Assert.Empty(dialoge.Abholen());
                 }
             });
         }
@@ -241,20 +234,9 @@ namespace TelvoZo.Fensanor.Tests
         /// </summary>
         static GUI NeueGui()
         {
-            BaumNichtInitialisiert();
-            GUI gui = new GUI();
+            GUI gui = Gui.New();
             gui.Show();
             return gui;
-        }
-
-        /// <summary>
-        /// The program makes one GUI per process. Its static flagTreeInitialisiert, once set, makes the
-        /// next GUI rename tree nodes before it has built them (error box 0x063), so it is cleared before
-        /// each GUI here and after each test, as a fresh process has it.
-        /// </summary>
-        static void BaumNichtInitialisiert()
-        {
-            typeof(GUI).GetField("flagTreeInitialisiert", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
         }
 
         static string Datei(string name)
