@@ -36,6 +36,11 @@ namespace TelvoZo.Fensanor.Präsentation
         System.Drawing.Graphics graphQuerschnittVorderansicht;
         Projekt projektdaten;
 
+        static ErzeugePDF()
+        {
+            PdfSharpCore.Fonts.GlobalFontSettings.FontResolver = new PdfFonts();
+        }
+
         public ErzeugePDF(Fuge fuge, DornKonfiguration dornKonfig, Lastverlauf lastverlauf, Vorgabe vorgabe, List<DornKonfiguration> dornKonfigListe, List<DornProjekt> dornProjektListe, DornTyp dornTyp, KonfigTyp konfigTyp, FugenTyp fugenTyp, Situation situation, Norm norm, AbstandDornTyp abstandDornTyp, frmFirmenanschrift frmFirmenan, frmInfo frmInf, Zeichnungen zeichnungen, System.Drawing.Graphics graphics, System.Drawing.Graphics graphQuerschnittVorderansicht, Projekt projektdaten)
         {
             this.fuge = fuge;

@@ -270,7 +270,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
 
             // since vista it is Users\%USERNAME%\App Data\Local
-            Daten.LocalAppData = System.IO.Path.Combine(LocalProfileFolder, @"TelvoZo\Fensanor");
+            Daten.LocalAppData = System.IO.Path.Combine(LocalProfileFolder, "TelvoZo", "Fensanor");
 
             // Prüfe, ob Ordner für temp Dateien schon bekannt ist: C:\Users\%USERNAME%\Local App Ordner
             if (!Directory.Exists(Daten.LocalAppData)) // falls nicht: dann neu einrichten
