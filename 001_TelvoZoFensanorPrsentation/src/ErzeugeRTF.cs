@@ -110,10 +110,8 @@ namespace TelvoZo.Fensanor.Präsentation
 
                 bool speichern = true;
                 tabellen.DefineTablesStatik(document, graphics, graphQuerschnittVorderansicht, speichern);
-                // Skips numbers whose file is open, since an open file cannot be overwritten. The
-                // check uses the "Bestellliste" PDF name with the Statik counter, so it tests a
-                // different file than the one written below.
-                while (Helper.IstDateiBereitsGeöffnet(Path.Combine(Daten.LocalAppData, "Bestellliste" + Daten.anzStatikDokumenteRtf + ".pdf")))
+                // Skips numbers whose file is open, since an open file cannot be overwritten.
+                while (Helper.IstDateiBereitsGeöffnet(Path.Combine(Daten.LocalAppData, "Statik" + Daten.anzStatikDokumenteRtf + ".doc")))
                 {
                     Daten.anzStatikDokumenteRtf++;
                     // Bounds the search to numbers 1 to 10. If every candidate is open, the
@@ -195,10 +193,8 @@ namespace TelvoZo.Fensanor.Präsentation
                                             projektdaten);
                 tabellen.DefineTablesBestellliste(document);
 
-                // Skips numbers whose file is open, since an open file cannot be overwritten. Here
-                // the check tests the PDF of the same base name, while the file written is the
-                // .doc.
-                while (Helper.IstDateiBereitsGeöffnet(Path.Combine(Daten.LocalAppData, "Bestellliste" + Daten.anzBestelllistenRtf + ".pdf")))
+                // Skips numbers whose file is open, since an open file cannot be overwritten.
+                while (Helper.IstDateiBereitsGeöffnet(Path.Combine(Daten.LocalAppData, "Bestellliste" + Daten.anzBestelllistenRtf + ".doc")))
                 {
                     Daten.anzBestelllistenRtf++;
                     // After 10 the counter wraps to 1 and the search stops, so Bestellliste1 is

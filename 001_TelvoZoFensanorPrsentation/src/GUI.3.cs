@@ -248,6 +248,16 @@ namespace TelvoZo.Fensanor.Präsentation
             tsMnuItmDrucken_Click(sender, e);
         }
 
+        private void tsMnuItmDruckenRtf_Click(object sender, EventArgs e)
+        {
+            ErzeugeStatikRtf();
+        }
+
+        private void tsMnuItmBestelllisteRtf_Click(object sender, EventArgs e)
+        {
+            ErzeugeBestelllisteRtf();
+        }
+
         #endregion
 
         #region MENUTRIPSTRIPPANEL KONTAKT EVENTHANDLER

@@ -250,6 +250,8 @@ namespace TelvoZo.Fensanor.Präsentation
             this.tsMnuItmSpeichernUnter = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.tsMnuItmDrucken = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsMnuItmDruckenRtf = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsMnuItmBestelllisteRtf = new System.Windows.Forms.ToolStripMenuItem();
             this.seitenansichtToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsMnuSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.tsMnuItmBeenden = new System.Windows.Forms.ToolStripMenuItem();

@@ -715,6 +715,8 @@ namespace TelvoZo.Fensanor.Präsentation
             this.tsMnuItmSpeichernUnter,
             this.toolStripSeparator5,
             this.tsMnuItmDrucken,
+            this.tsMnuItmDruckenRtf,
+            this.tsMnuItmBestelllisteRtf,
             this.seitenansichtToolStripMenuItem,
             this.tsMnuSeparator3,
             this.tsMnuItmBeenden} );
@@ -770,6 +772,16 @@ namespace TelvoZo.Fensanor.Präsentation
             this.tsMnuItmDrucken.Size = new Size( 282, 22 );
             this.tsMnuItmDrucken.Text = "&Drucken als PDF";
             this.tsMnuItmDrucken.Click += new EventHandler( this.tsMnuItmDrucken_Click );
+            this.tsMnuItmDruckenRtf.BackColor = Color.Silver;
+            this.tsMnuItmDruckenRtf.Name = "tsMnuItmDruckenRtf";
+            this.tsMnuItmDruckenRtf.Size = new Size( 282, 22 );
+            this.tsMnuItmDruckenRtf.Text = "Drucken als RTF (.doc)";
+            this.tsMnuItmDruckenRtf.Click += new EventHandler( this.tsMnuItmDruckenRtf_Click );
+            this.tsMnuItmBestelllisteRtf.BackColor = Color.Silver;
+            this.tsMnuItmBestelllisteRtf.Name = "tsMnuItmBestelllisteRtf";
+            this.tsMnuItmBestelllisteRtf.Size = new Size( 282, 22 );
+            this.tsMnuItmBestelllisteRtf.Text = "Bestellliste als RTF (.doc)";
+            this.tsMnuItmBestelllisteRtf.Click += new EventHandler( this.tsMnuItmBestelllisteRtf_Click );
             this.seitenansichtToolStripMenuItem.BackColor = Color.Silver;
             this.seitenansichtToolStripMenuItem.Image = ( (Image) resources.GetObject( "seitenansichtToolStripMenuItem.Image" ) );
             this.seitenansichtToolStripMenuItem.ImageTransparentColor = Color.Magenta;

@@ -285,6 +285,8 @@ namespace TelvoZo.Fensanor.Präsentation
                 tsMnuItmDatei.Text = res_man.GetString("tsMnuItmDatei");
                 tsMnuItmDrucken.Text = res_man.GetString("tsMnuItmDrucken");
                 tsBtnDrucken.ToolTipText = res_man.GetString("tsMnuItmDrucken");
+                tsMnuItmDruckenRtf.Text = res_man.GetString("tsMnuItmDruckenRtf");
+                tsMnuItmBestelllisteRtf.Text = res_man.GetString("tsMnuItmBestelllisteRtf");
                 tsMnuItmExtras.Text = res_man.GetString("tsMnuItmExtras");
                 tsMnuItmFirmenanschrift.Text = res_man.GetString("tsMnuItmFirmenanschrift");
                 tsMnuItmHilfe.Text = res_man.GetString("tsMnuItmHilfe");

@@ -26,6 +26,8 @@ namespace TelvoZo.Fensanor.Präsentation
         public ToolStripMenuItem       tsMnuItmSpeichernUnter;
         private ToolStripSeparator     toolStripSeparator3;
         private ToolStripMenuItem      tsMnuItmDrucken;
+        private ToolStripMenuItem      tsMnuItmDruckenRtf;
+        private ToolStripMenuItem      tsMnuItmBestelllisteRtf;
         private ToolStripMenuItem      seitenansichtToolStripMenuItem;
         private ToolStripSeparator     toolStripSeparator5;
         private ToolStripMenuItem      tsMnuItmprotokollÖffnen;
