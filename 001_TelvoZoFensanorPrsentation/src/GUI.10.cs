@@ -360,6 +360,8 @@ namespace TelvoZo.Fensanor.Präsentation
         private void AktualisiereGrafiken()
         {
             zeichnungen.SetNewSituation(fuge, lastverlauf, dornKonfig, fugenTyp, situation);
+            // Die DXF-Ausgabe zeichnet den Querschnitt der gezeigten Dornkonfiguration.
+            Bt_dxf.Enabled = dornKonfig != null && dornKonfig.dorne.Count > 0 && dornKonfig.IstDornKonfigGültig;
             //Die erstellten Zeichnungen sind im Drawing-Objekt enthalten. 
             //Invalidate() bewirkt einen erneuten Aufruf von OnPaint().
             pbLasten.Invalidate();

@@ -282,6 +282,7 @@ namespace TelvoZo.Fensanor.Präsentation
 #region Bt_dxf_Click
 private void Bt_dxf_Click(object sender, EventArgs e)
 {
+    DXF_saveFileDialog.ShowDialog();
 }
 #endregion
 

@@ -671,7 +671,7 @@ namespace TelvoZo.Fensanor.Präsentation
             this.Bt_dxf.Name = "Bt_dxf";
             this.Bt_dxf.Size = new Size( 32, 24 );
             this.Bt_dxf.Text = "DXF";
-            this.Bt_dxf.Visible = false;
+            this.Bt_dxf.Visible = true;
             this.Bt_dxf.Click += new EventHandler( this.Bt_dxf_Click );
             this.tsMnuSeparator4.BackColor = Color.Silver;
             this.tsMnuSeparator4.ForeColor = Color.Black;

@@ -910,6 +910,13 @@ namespace TelvoZo.Fensanor.Präsentation
 			m_StreamWriter.Close();
 		}
 
+		// Appends to the DXF file; DXF numbers take a decimal point whatever the thread culture.
+		private class DxfWriter : StreamWriter
+		{
+			public DxfWriter(string path) : base(path, true) { }
+			public override IFormatProvider FormatProvider { get { return System.Globalization.CultureInfo.InvariantCulture; } }
+		}
+
 		private void DXFLineType(StreamWriter m_StreamWriter, string Nam, string Lin, double L1, double L2, double L3, double L4, double L5)
 		{
 			m_StreamWriter.WriteLine("LTYPE");
@@ -1010,7 +1017,7 @@ namespace TelvoZo.Fensanor.Präsentation
 		public void DXFCircle(double x2, double y2, int dia)
 		{
 			string path = dxf_file_name;
-			StreamWriter m_StreamWriter = new StreamWriter(path, true);
+			StreamWriter m_StreamWriter = new DxfWriter(path);
 			double centreXcoordinate = x2 + dia / 2;
 			double centreYcoordinate = y2 + dia / 2;
 			m_StreamWriter.WriteLine("CIRCLE");
@@ -1031,7 +1038,7 @@ namespace TelvoZo.Fensanor.Präsentation
 		public void DXFArc(double x2, double y2, int dia, int start_angle, int end_angle)
 		{
 			string path = dxf_file_name;
-			StreamWriter m_StreamWriter = new StreamWriter(path, true);
+			StreamWriter m_StreamWriter = new DxfWriter(path);
 			double centreXcoordinate = x2 + dia / 2;
 			double centreYcoordinate = y2 + dia / 2;
 			m_StreamWriter.WriteLine("ARC");
@@ -1056,7 +1063,7 @@ namespace TelvoZo.Fensanor.Präsentation
 		public void DXFLine(double start_x, double start_y, double end_x, double end_y)
 		{
 			string path = dxf_file_name;
-			StreamWriter m_StreamWriter = new StreamWriter(path, true);
+			StreamWriter m_StreamWriter = new DxfWriter(path);
 			m_StreamWriter.WriteLine("LINE");
 			m_StreamWriter.WriteLine("8");
 			m_StreamWriter.WriteLine("TelvoZo - Fensanor");
@@ -1080,7 +1087,7 @@ namespace TelvoZo.Fensanor.Präsentation
 															bool line1_on, bool line2_on, bool line3_on, bool line4_on)
 		{
 			string path = dxf_file_name;
-			StreamWriter m_StreamWriter = new StreamWriter( path, true );
+			StreamWriter m_StreamWriter = new DxfWriter(path);
 			if (line1_on == true) // top
 			{
 				m_StreamWriter.WriteLine( "LINE" );
@@ -1443,7 +1450,7 @@ namespace TelvoZo.Fensanor.Präsentation
 
 					g.FillRectangle( brushLightgray, newRectT1 );
 					g.DrawRectangle( penW1Black, newRectT1 );
-					if (dxf_printing) DXFRectangle( dornkernL / 2, drawingareaHeightHalbe - durchmesserDorn / 2 + dxfOffsetY, dornkernL / 2 + iah, durchmesserDorn, true, true, true, true );
+					if (dxf_printing) DXFRectangle( -dornkernL / 2, drawingareaHeightHalbe - durchmesserDorn / 2 + dxfOffsetY, dornkernL / 2 + iah, durchmesserDorn, true, true, true, true );
 				}
 				else
 				{
@@ -1453,7 +1460,7 @@ namespace TelvoZo.Fensanor.Präsentation
 
 					g.FillRectangle( brushLightgray, newRectT1 );
 					g.DrawRectangle( penW1Black, newRectT1 );
-					if (dxf_printing) DXFRectangle( dornkernL / 2, drawingareaHeightHalbe - durchmesserDorn / 2 + dxfOffsetY, dornkernL, durchmesserDorn, true, true, true, true );
+					if (dxf_printing) DXFRectangle( -dornkernL / 2, drawingareaHeightHalbe - durchmesserDorn / 2 + dxfOffsetY, dornkernL, durchmesserDorn, true, true, true, true );
 				}
 
 				// Bogen der Asx oben
@@ -1542,6 +1549,7 @@ namespace TelvoZo.Fensanor.Präsentation
 				dornObenY = drawingareaHeightHalbe - dornhöheVertikalOrientiertHalbe * skalierung + asxDuchmesser * skalierung;
 				float asyStartX = kernHorizStart + (betondeckungOben + asxDuchmesser + 2) * skalierung;
 				float dxfAsyStartX = betondeckungOben + asxDuchmesser + 2;
+				float dxfDornObenY = drawingareaHeightHalbe - dornhöheVertikalOrientiertHalbe + asxDuchmesser + dxfOffsetY;
 				float dornLinksX = asyStartX + 20f;
 				float dornHöheY = dornObenY;
 				float asyPixel = asyDurchmesser * skalierung;
@@ -1566,21 +1574,21 @@ namespace TelvoZo.Fensanor.Präsentation
 				penW1Black.DashStyle = DashStyle.Dash;
 				g.DrawEllipse( penW1Black, dornLinksX, dornHöheY, asyPixel, asyPixel );
 				penW1Black.DashStyle = DashStyle.Solid;
-				if (dxf_printing) DXFCircle( dxfAsyStartX + 20f, dxfAsyY, asyDurchmesser );
+				if (dxf_printing) DXFCircle( dxfAsyStartX + 20f, dxfDornObenY, asyDurchmesser );
 
 				g.FillEllipse( brushHellblau, dornRechtsX, dornHöheY, asyPixel, asyPixel );
 				g.DrawEllipse( penW1Black, dornRechtsX, dornHöheY, asyPixel, asyPixel );
-				if (dxf_printing) DXFCircle( dxfAsyStartX + 20f + asyDurchmesser, dxfAsyY, asyDurchmesser );
+				if (dxf_printing) DXFCircle( dxfAsyStartX + 20f + asyDurchmesser, dxfDornObenY, asyDurchmesser );
 
 				g.FillEllipse( brushDunkelblau, dornLinksX, dornUntenY, asyPixel, asyPixel );
 				penW1Black.DashStyle = DashStyle.Dash;
 				g.DrawEllipse( penW1Black, dornLinksX, dornUntenY, asyPixel, asyPixel );
 				penW1Black.DashStyle = DashStyle.Solid;
-				if (dxf_printing) DXFCircle( dxfAsyStartX + 20f, dxfAsyY, asyDurchmesser );
+				if (dxf_printing) DXFCircle( dxfAsyStartX + 20f, dxfDornObenY + dornhöheVertikalOrientiert - 3 * asxDuchmesser, asyDurchmesser );
 
 				g.FillEllipse( brushHellblau, dornRechtsX, dornUntenY, asyPixel, asyPixel );
 				g.DrawEllipse( penW1Black, dornRechtsX, dornUntenY, asyPixel, asyPixel );
-				if (dxf_printing) DXFCircle( dxfAsyStartX + 20f, dxfAsyY, asyDurchmesser );
+				if (dxf_printing) DXFCircle( dxfAsyStartX + 20f + asyDurchmesser, dxfDornObenY + dornhöheVertikalOrientiert - 3 * asxDuchmesser, asyDurchmesser );
 
 				// Asy oben und unten mit Bemaßung
 				for (short seite = 0; seite < 2; seite++)
