@@ -270,7 +270,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
 
             // since vista it is Users\%USERNAME%\App Data\Local
-            Daten.LocalAppData = System.IO.Path.Combine(LocalProfileFolder, @"TelvoZo\Fensanor");
+            Daten.LocalAppData = System.IO.Path.Combine(LocalProfileFolder, "TelvoZo", "Fensanor");
 
             // Prüfe, ob Ordner für temp Dateien schon bekannt ist: C:\Users\%USERNAME%\Local App Ordner
             if (!Directory.Exists(Daten.LocalAppData)) // falls nicht: dann neu einrichten
@@ -360,6 +360,8 @@ namespace TelvoZo.Fensanor.Präsentation
         private void AktualisiereGrafiken()
         {
             zeichnungen.SetNewSituation(fuge, lastverlauf, dornKonfig, fugenTyp, situation);
+            // Die DXF-Ausgabe zeichnet den Querschnitt der gezeigten Dornkonfiguration.
+            Bt_dxf.Enabled = dornKonfig != null && dornKonfig.dorne.Count > 0 && dornKonfig.IstDornKonfigGültig;
             //Die erstellten Zeichnungen sind im Drawing-Objekt enthalten. 
             //Invalidate() bewirkt einen erneuten Aufruf von OnPaint().
             pbLasten.Invalidate();
