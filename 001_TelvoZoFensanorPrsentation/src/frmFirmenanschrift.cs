@@ -64,8 +64,8 @@ namespace TelvoZo.Fensanor.Präsentation
 
         public string FirmenlogoPfad
         {
-            get { return firmenlogoPfad; }
-            set { firmenlogoPfad = value; }
+            get { return pbFirmenlogo.ImageLocation; }
+            set { pbFirmenlogo.ImageLocation = value; }
         }
         #endregion
 
@@ -108,8 +108,8 @@ namespace TelvoZo.Fensanor.Präsentation
                     pbFirmenlogo.ImageLocation = System.IO.Path.Combine(Fensanor.Datenmodell.Daten.Anwendungspfad, "CalneVik.jpg");
                 }
 
-                // The filter description comes from FirmenlogoÖffnen and the title from
-                // FirmenlogoPfad; both are null until their properties are set.
+                // The filter description comes from FirmenlogoÖffnen; the title field is never
+                // set, so the dialog keeps its default title.
                 FileLoadFirmendaten.Filter = firmenlogoÖffnen2 + " (*.jpg; *.gif; *.png)|*.jpg; *.gif; *.png";
                 FileLoadFirmendaten.Title = firmenlogoPfad;
                 FileLoadFirmendaten.Multiselect = false;
