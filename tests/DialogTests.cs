@@ -115,17 +115,9 @@ namespace TelvoZo.Fensanor.Tests
             Assert.Empty(names.Where(name => !File.Exists(Path.Combine(Application.StartupPath, name))));
         }
 
-        /// <summary>
-        /// Runs the code with a new main window. GUI keeps "tree built" in a static flag (GUI.13.cs:30), so a
-        /// second window in one process would rename nodes of a tree not yet built and stop on an error box;
-        /// the flag is put back to its start value before and after, as for a fresh program start.
-        /// </summary>
         static void RunWithGui(Action<GUI> action)
         {
-            FieldInfo treeBuilt = typeof(GUI).GetField("flagTreeInitialisiert", BindingFlags.Static | BindingFlags.NonPublic);
-            treeBuilt.SetValue(null, false);
-            try { Gui.Run(() => action(new GUI())); }
-            finally { treeBuilt.SetValue(null, false); }
+            Gui.Run(() => action(Gui.New()));
         }
 
         static string[] Texts(Cell cell)

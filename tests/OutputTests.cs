@@ -19,18 +19,8 @@ namespace TelvoZo.Fensanor.Tests
     /// generating method that ErzeugeStatikPdf, ErzeugeBestelllistePdf, ErzeugeStatikRtf and
     /// ErzeugeBestelllisteRtf call, with the same arguments.
     /// </summary>
-    public class OutputTests : IDisposable
+    public class OutputTests
     {
-        // The GUI's flags are static (GUI.13.cs) and the program makes one window: a window made after another in
-        // the same test run would find its tree "initialised" before it is built (0x063, a message box). So each
-        // test here starts, and leaves the flag, as a first window finds it.
-        public OutputTests() { Dispose(); }
-
-        public void Dispose()
-        {
-            typeof(GUI).GetField("flagTreeInitialisiert", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        }
-
         [Fact]
         public void StatikPdfHoldsTheChosenConfiguration()
         {
@@ -86,7 +76,7 @@ namespace TelvoZo.Fensanor.Tests
         {
             Gui.Run(() =>
             {
-                GUI gui = new GUI();
+                GUI gui = Gui.New();
                 Assert.False(Gui.Field<ToolStripButton>(gui, "Bt_dxf").Enabled);
                 Gui.Call(gui, "Berechnen");
                 Assert.True(Gui.Field<ToolStripButton>(gui, "Bt_dxf").Enabled);
@@ -116,7 +106,7 @@ namespace TelvoZo.Fensanor.Tests
 
         static GUI Berechnet()
         {
-            GUI gui = new GUI();
+            GUI gui = Gui.New();
             Gui.Call(gui, "Berechnen");
             return gui;
         }
