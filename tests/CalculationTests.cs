@@ -22,7 +22,10 @@ namespace TelvoZo.Fensanor.Tests
             {
                 GUI gui = Gui.New();
                 List<DornKonfiguration> liste = Calculate(gui);
-                Assert.Contains(liste, k => k.IstDornKonfigGültig);
+                // The preset concrete C25/30 with the sample tables: eight configurations, seven valid.
+                Assert.Equal("C25/30", Gui.Field<Fuge>(gui, "fuge").Betonfestigkeitsklasse);
+                Assert.Equal(8, liste.Count);
+                Assert.Equal(7, liste.Count(k => k.IstDornKonfigGültig));
                 // The default line load rises from 0 to 120 kN/m over 3.2 m: 192 kN in all.
                 Assert.All(liste, k => Assert.Equal(192.0, k.dorne.Sum(d => d.VEd), 0));
                 DornKonfiguration wirtschaftlich = Assert.Single(liste, k => k.IstDornKonfigWirtschaftlichsteLösung);

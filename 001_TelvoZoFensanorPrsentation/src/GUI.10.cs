@@ -63,6 +63,7 @@ namespace TelvoZo.Fensanor.Präsentation
             
             // Betonfestigkeitsklasse: C25/30 voreinstellen
             cbBetonfestigkeitsklasse.SelectedItem = "C25/30";
+            fuge.Betonfestigkeitsklasse = "C25/30";
 
             // Protokolllevel: Stufe 1 voreinstellen
             cbProtokollLevel.SelectedIndex = 0;
