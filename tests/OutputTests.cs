@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TelvoZo.Fensanor.Datenmodell;
 using TelvoZo.Fensanor.Präsentation;
@@ -114,7 +113,7 @@ namespace TelvoZo.Fensanor.Tests
         // ErzeugePDF / ErzeugeRTF built as ErzeugeStatikPdf (GUI.3.cs) builds them.
         static object Drucker(GUI gui, string klasse)
         {
-            Func<string, object> f = name => typeof(GUI).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gui);
+            Func<string, object> f = name => Gui.Field<object>(gui, name);
             return Activator.CreateInstance(typeof(GUI).Assembly.GetType("TelvoZo.Fensanor.Präsentation." + klasse), f("fuge"), f("dornKonfig"),
                 f("lastverlauf"), f("vorgabe"), f("dornKonfigListe"), f("dornProjektListe"), f("dornTyp"), f("konfigTyp"), f("fugenTyp"),
                 f("situation"), f("norm"), f("abstandDornTyp"), f("frmFirmenan"), f("frmInf"), f("zeichnungen"),
