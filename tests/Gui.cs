@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using TelvoZo.Fensanor.Präsentation;
 
 namespace TelvoZo.Fensanor.Tests
@@ -45,6 +48,56 @@ namespace TelvoZo.Fensanor.Tests
         public static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
+        }
+    }
+
+    /// <summary>
+    /// Answers Mono's modal dialogs from a timer on the GUI thread: a file dialog gets Datei typed in and
+    /// is confirmed; a message box is answered with Knopf (else its last button) and its text is kept.
+    /// </summary>
+    sealed class Dialoge : IDisposable
+    {
+        public string Datei;
+        public string Knopf = "OK";
+        public int Dateidialoge;
+        readonly List<string> meldungen = new List<string>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+
+        public Dialoge()
+        {
+            timer.Tick += (s, a) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    string art = form.GetType().FullName;
+                    if (art == "System.Windows.Forms.CommonDialog+DialogForm")
+                    {
+                        Dateidialoge++;
+                        form.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = Datei;
+                        form.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                    }
+                    else if (art == "System.Windows.Forms.MessageBox+MessageBoxForm")
+                    {
+                        meldungen.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+                        Button[] knöpfe = form.Controls.OfType<Button>().ToArray();
+                        (knöpfe.FirstOrDefault(b => b.Text == Knopf) ?? knöpfe.Last()).PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public string[] Abholen()
+        {
+            string[] abgeholt = meldungen.ToArray();
+            meldungen.Clear();
+            return abgeholt;
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
         }
     }
 }

@@ -254,55 +254,5 @@ namespace TelvoZo.Fensanor.Tests
         {
             return gui.tvProjektverwaltung.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
         }
-
-        /// <summary>
-        /// Answers Mono's modal dialogs from a timer on the GUI thread: a file dialog gets Datei typed in and
-        /// is confirmed; a message box is answered with Knopf (else its last button) and its text is kept.
-        /// </summary>
-        sealed class Dialoge : IDisposable
-        {
-            public string Datei;
-            public string Knopf = "OK";
-            public int Dateidialoge;
-            readonly List<string> meldungen = new List<string>();
-            readonly Timer timer = new Timer { Interval = 100 };
-
-            public Dialoge()
-            {
-                timer.Tick += (s, a) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        string art = form.GetType().FullName;
-                        if (art == "System.Windows.Forms.CommonDialog+DialogForm")
-                        {
-                            Dateidialoge++;
-                            form.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = Datei;
-                            form.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-                        }
-                        else if (art == "System.Windows.Forms.MessageBox+MessageBoxForm")
-                        {
-                            meldungen.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
-                            Button[] knöpfe = form.Controls.OfType<Button>().ToArray();
-                            (knöpfe.FirstOrDefault(b => b.Text == Knopf) ?? knöpfe.Last()).PerformClick();
-                        }
-                    }
-                };
-                timer.Start();
-            }
-
-            public string[] Abholen()
-            {
-                string[] abgeholt = meldungen.ToArray();
-                meldungen.Clear();
-                return abgeholt;
-            }
-
-            public void Dispose()
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-        }
     }
 }
