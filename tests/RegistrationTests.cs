@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
+using TelvoZo.Fensanor.Datenmodell;
 using TelvoZo.Fensanor.Präsentation;
 using Xunit;
 
@@ -37,30 +39,60 @@ namespace TelvoZo.Fensanor.Tests
             Gui.Run(() =>
             {
                 GUI gui = Gui.New();
-                string ini = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "fensanorConfig.ini");
                 FreeTrial trial = new FreeTrial();
                 trial.force_obj_swap(gui, new Registration());
                 Assert.True(trial.check_free_trial());
                 Assert.EndsWith(": 5", trial.lblDaysRemaining.Text);
 
-                byte[] firstRun = File.ReadAllBytes(ini);
-                File.SetAttributes(ini, FileAttributes.Normal);
-                try
-                {
-                    DateTime expired = DateTime.Today.AddDays(-6);
-                    using (StreamWriter writer = new StreamWriter(ini))
-                    {
-                        writer.Write((char)(expired.Day + 70));
-                        writer.Write((char)(expired.Month + 100));
-                        writer.Write((char)(expired.Year + 33));
-                    }
-                    Assert.False(trial.check_free_trial());
-                }
-                finally
-                {
-                    File.WriteAllBytes(ini, firstRun);
-                }
+                AbgelaufeneTestphase(() => Assert.False(trial.check_free_trial()));
             });
+        }
+
+        [Fact]
+        public void ExpiredTrialFailedOpenAtStartShowsOnlyTheRegistration()
+        {
+            AbgelaufeneTestphase(() => Gui.Run(() =>
+            {
+                using (Dialoge dialoge = new Dialoge())
+                {
+                    // As program.cs does with "Fensanor.exe <file> OpenDocument", then Application.Run shows the window.
+                    GUI gui = Gui.New();
+                    gui.ProjektÖffnenBeimStart(null, null, Path.Combine(Path.GetTempPath(), "fehlt.egd"));
+                    Assert.Equal(new[] { Sprache.ErrorDateiÖffnen }, dialoge.Abholen());
+                    gui.Show();
+                    Application.DoEvents();
+                    Assert.False(gui.Visible);
+                    Assert.True(Gui.Field<Registration>(gui, "frmRegistration").Visible);
+                    Gui.Field<Registration>(gui, "frmRegistration").Close();
+                }
+            }));
+        }
+
+        /// <summary>Runs the test with the trial's first start ten days back, then restores the trial file.</summary>
+        static void AbgelaufeneTestphase(Action test)
+        {
+            string ini = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "fensanorConfig.ini");
+            byte[] firstRun = File.Exists(ini) ? File.ReadAllBytes(ini) : null;
+            if (firstRun != null)
+                File.SetAttributes(ini, FileAttributes.Normal);
+            try
+            {
+                DateTime expired = DateTime.Today.AddDays(-10);
+                using (StreamWriter writer = new StreamWriter(ini))
+                {
+                    writer.Write((char)(expired.Day + 70));
+                    writer.Write((char)(expired.Month + 100));
+                    writer.Write((char)(expired.Year + 33));
+                }
+                test();
+            }
+            finally
+            {
+                if (firstRun != null)
+                    File.WriteAllBytes(ini, firstRun);
+                else
+                    File.Delete(ini);
+            }
         }
     }
 }

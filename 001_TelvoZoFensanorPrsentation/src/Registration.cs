@@ -42,9 +42,17 @@ namespace TelvoZo.Fensanor.Präsentation
 
         private void registration_Shown(object sender, EventArgs e)
         {
-            // Queued, so it runs after Application.Run has shown the main form (Mono raises Shown at once).
+            // The main form stays hidden while this form is up: Mono raises Shown at once, and Application.Run shows
+            // the main form later, also after a message box's loop has run a queued Hide.
+            this.frmMainTmp.VisibleChanged += new EventHandler(this.frmMain_VisibleChanged);
             this.BeginInvoke(new MethodInvoker(this.frmMainTmp.Hide));
             return;
+        }
+
+        private void frmMain_VisibleChanged(object sender, EventArgs e)
+        {
+            if (this.Visible && this.frmMainTmp.Visible)
+                this.frmMainTmp.BeginInvoke(new MethodInvoker(this.frmMainTmp.Hide));
         }
 
         /// <summary>
