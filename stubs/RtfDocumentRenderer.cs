@@ -224,7 +224,7 @@ namespace MigraDoc.RtfRendering
                 }
                 sb.Append("}");
             }
-            catch (Exception) { } // an unreadable image is left out, as the brief allows
+            catch (Exception) { } // an unreadable image is left out
         }
 
         Fmt StyleFmt(string styleName)

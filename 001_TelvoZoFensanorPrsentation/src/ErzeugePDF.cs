@@ -98,7 +98,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 // exactly this intermediate file.
                 DdlWriter.WriteToFile(document, Path.Combine(Daten.LocalAppData, "Statik" + Daten.anzStatikDokumentePdf + ".mdddl"));
 
-                // The first argument true renders with Unicode encoding, and Always embeds the
+                // The argument true renders with Unicode encoding; PdfSharpCore always embeds the
                 // fonts, so the PDF prints the same on machines without these fonts.
                 PdfDocumentRenderer printRenderer = new PdfDocumentRenderer(true);
                 printRenderer.Document = document;

@@ -39,7 +39,7 @@ namespace TelvoZo.Fensanor.Präsentation
         private float letzerLastortPunktlast = 0.0f;
         private int letzteGewähltePosition = 0; //Wird genutzt zum Zurückspringen, da der SelectedIndex bei einem Autosave auf 0 zurückspringt
         /// <summary>
-        /// Reset before each calculation. Only a value above 0 counts as a chosen solution.
+        /// Reset before each calculation. A value of 0 or above counts as a chosen solution.
         /// </summary>
         private int wirtschaftlichsteLösungId = -1; //-1 = nicht gesetzt
         public bool flagWerteInGuiLaden = false; //InkrementalSave deaktivieren

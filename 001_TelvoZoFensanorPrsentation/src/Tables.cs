@@ -1756,7 +1756,7 @@ namespace TelvoZo.Fensanor.Präsentation
 
                 #region Zulassung
                 #region DE
-                // The approval paragraph is printed only for C20_25 with the German UI language,
+                // The approval paragraph is printed only for Norm.EC with the German UI language,
                 // and its text is hard-coded in German.
                 if (norm == Norm.EC && GUI.sprache == "de-DE")
                 {
