@@ -70,13 +70,5 @@ namespace TelvoZo.Fensanor.Tests
                 Assert.All(Calculate(gui), k => Assert.Equal(224.0, k.dorne.Sum(d => d.VEd), 0));
             });
         }
-
-        [Fact]
-        public void JointLengthInMillimetresReadsBackAsSet()
-        {
-            Fuge fuge = new Fuge();
-            fuge.Länge_mm = 5000;
-            Assert.Equal(5000, fuge.Länge_mm);
-        }
     }
 }

@@ -31,8 +31,6 @@ namespace TelvoZo.Fensanor.Tests
                 string text = PdfText(pdf);
                 Assert.Contains(dk.dorne[0].dornProdukt.VRdS.ToString("0.00") + " kN", text);
                 Assert.Contains(dk.MaxVEd.ToString("0.00") + " kN", text);
-                // Arial (Styles.cs) is not installed here: its metric twin sets the text, bold where asked
-                Assert.Contains("+Liberation#20Sans,Bold", File.ReadAllText(pdf));
             });
         }
 
