@@ -1067,7 +1067,8 @@ namespace TelvoZo.Fensanor.Präsentation
             {
                 dataGridStreckenlasten[e.ColumnIndex, e.RowIndex].Value = "0";
             }
-            alterWertStreckenlasten = dataGridStreckenlasten[e.ColumnIndex, e.RowIndex].Value.ToString();
+            // Under Mono the "0" set on the new row does not stick; the old value is "0" all the same.
+            alterWertStreckenlasten = (dataGridStreckenlasten[e.ColumnIndex, e.RowIndex].Value ?? "0").ToString();
         }
 
         /// <summary>

@@ -74,6 +74,8 @@ namespace TelvoZo.Fensanor.Präsentation
         #region dataGridAusgabe_CurrentCellDirtyStateChanged
         private void dataGridAusgabe_CurrentCellDirtyStateChanged(Object sender, System.EventArgs e)
             {
+            // Also wired to CellContentClick, which Mono's check box raises instead. On .NET both
+            // reach here: the second pass finds the ticked row already chosen and repeats that choice.
             if (dornKonfigListe == null)
                 {
                 }
@@ -449,7 +451,14 @@ private void Bt_dxf_Click(object sender, EventArgs e)
 
             fuge.Kurzbeschreibung = tbKurzbeschreibung.Text;
             fuge.Bemerkung = tbBemerkung.Text;
-            fuge.AnzGleicheFugen = Convert.ToInt32(tbAnzahlGleicherFugen.Text);
+            if (Validierung.ÜberprüfeEingabePositiveZahlen(tbAnzahlGleicherFugen.Text))
+                {
+                fuge.AnzGleicheFugen = Convert.ToInt32(tbAnzahlGleicherFugen.Text);
+                }
+            else
+                {
+                tbAnzahlGleicherFugen.Text = fuge.AnzGleicheFugen.ToString();   // Ausgabe Alter Wert
+                }
             fuge.Länge_mm = Convert.ToSingle(tbLängeFuge.Text) * 1000f;
             fuge.Länge_m = Convert.ToSingle(tbLängeFuge.Text);
             if (fuge.Länge_m > 20 && fugenTyp == FugenTyp.Längsverschieblich)

@@ -621,6 +621,7 @@ namespace TelvoZo.Fensanor.Präsentation
             this.dataGridAusgabe.Size = new System.Drawing.Size(587, 121);
             this.dataGridAusgabe.TabIndex = 182;
             this.dataGridAusgabe.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridAusgabe_CurrentCellDirtyStateChanged);
+            this.dataGridAusgabe.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridAusgabe_CurrentCellDirtyStateChanged);
             // 
             // colGewählteDornKonfig
             // 

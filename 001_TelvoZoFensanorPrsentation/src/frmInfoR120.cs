@@ -19,8 +19,8 @@ namespace TelvoZo.Fensanor.Präsentation
         // Eventhandler
         private void pbInfoR120_Click(System.Object sender, System.EventArgs e)
         {
-            // Hides rather than closes, so the form can be shown again.
-            Visible = false;
+            // Closing a form shown by ShowDialog only hides it, so it can be shown again.
+            Close();
         }
         private void pbInfoR120_MouseClick(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -33,7 +33,7 @@ namespace TelvoZo.Fensanor.Präsentation
         }
         private void lblClose_Click(object sender, EventArgs e)
         {
-            Visible = false;
+            Close();
         }
 
         //' Visual-Designer-Code (initialisiert die Objekte, muss in InitializeComponent stehen!!!)

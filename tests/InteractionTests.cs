@@ -1,0 +1,91 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TelvoZo.Fensanor.Datenmodell;
+using TelvoZo.Fensanor.Präsentation;
+using Xunit;
+
+namespace TelvoZo.Fensanor.Tests
+{
+    /// <summary>
+    /// Interactions that stopped a user on the running program under Mono.
+    /// </summary>
+    public class InteractionTests
+    {
+        [Fact]
+        public void ClosingTheFireProtectionInfoEnablesTheMainWindowAgain()
+        {
+            Gui.Run(() =>
+            {
+                GUI gui = Gui.New();
+                gui.Show();
+                frmInfoR120 info = Gui.Field<frmInfoR120>(gui, "frmR120");
+                // Clicks the popup's "x" once it is shown.
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    if (!info.Visible) return;
+                    timer.Stop();
+                    Klicke(Gui.Field<Label>(info, "lblClose"), typeof(Control), "OnClick", EventArgs.Empty);
+                };
+                timer.Start();
+                Gui.Call(gui, "btnInfoR120_Click", null, EventArgs.Empty);
+                Assert.True(gui.Enabled);
+            });
+        }
+
+        [Fact]
+        public void TickingAnotherConfigurationAsMonoDoesChoosesIt()
+        {
+            Gui.Run(() =>
+            {
+                GUI gui = Gui.New();
+                Gui.Call(gui, "Berechnen");
+                DataGridView ausgabe = Gui.Field<DataGridView>(gui, "dataGridAusgabe");
+                int zeile = Enumerable.Range(0, ausgabe.Rows.Count).First(i => !(bool)ausgabe[0, i].Value);
+                // Mono's check box cell: the click makes it current, then CellContentClick ticks it.
+                ausgabe.CurrentCell = ausgabe[0, zeile];
+                Klicke(ausgabe, typeof(DataGridView), "OnCellContentClick", new DataGridViewCellEventArgs(0, zeile));
+                Assert.Equal(Convert.ToInt32(ausgabe[ausgabe.ColumnCount - 1, zeile].Value), Gui.Field<DornKonfiguration>(gui, "dornKonfig").DornKonfigID);
+                Assert.Equal(new[] { zeile }, Enumerable.Range(0, ausgabe.Rows.Count).Where(i => (bool)ausgabe[0, i].EditedFormattedValue));
+            });
+        }
+
+        [Fact]
+        public void EditBegunOnTheNewLineLoadRowTakesZeroAsOldValue()
+        {
+            Gui.Run(() =>
+            {
+                GUI gui = Gui.New();
+                DataGridView streckenlasten = Gui.Field<DataGridView>(gui, "dataGridStreckenlasten");
+                streckenlasten.CurrentCell = streckenlasten[2, streckenlasten.NewRowIndex];
+                streckenlasten.BeginEdit(false);
+                Assert.Equal("0", Gui.Field<string>(gui, "alterWertStreckenlasten"));
+            });
+        }
+
+        [Fact]
+        public void LettersInEqualJointsShowTheNumberMessageAndLeaveBerechnenEnabled()
+        {
+            Gui.Run(() =>
+            {
+                GUI gui = Gui.New();
+                gui.tbAnzahlGleicherFugen.Text = "zwei";
+                using (Dialoge dialoge = new Dialoge())
+                {
+                    Gui.Call(gui, "Berechnen");
+                    Assert.Equal(new[] { Sprache.ErrorNegativeZahl }, dialoge.Abholen());
+                }
+                Assert.True(gui.tsBtnBerechnen.Enabled);
+                Assert.Equal("1", gui.tbAnzahlGleicherFugen.Text);
+            });
+        }
+
+        /// <summary>Raises a control's protected event method, as a click by the user does.</summary>
+        static void Klicke(Control control, Type art, string methode, EventArgs args)
+        {
+            art.GetMethod(methode, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
+        }
+    }
+}
