@@ -103,6 +103,18 @@ namespace TelvoZo.Fensanor.Tests
             });
         }
 
+        [Fact]
+        public void StatikPdfNamesThePrintedPosition()
+        {
+            Gui.Run(() =>
+            {
+                GUI gui = Berechnet();
+                Gui.Call(gui, "btnNeuePosition_Click", null, EventArgs.Empty);
+                string pdf = (string)Gui.Call(Drucker(gui, "ErzeugePDF"), "genStatik");
+                Assert.Contains(Sprache.AusgabePosition + ": 2", PdfText(pdf));
+            });
+        }
+
         static GUI Berechnet()
         {
             GUI gui = Gui.New();

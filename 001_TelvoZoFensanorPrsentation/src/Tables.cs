@@ -1823,7 +1823,7 @@ namespace TelvoZo.Fensanor.Präsentation
                     cell.AddParagraph(Sprache.AusgabeProjekt + ": " + projektdaten.Projektname);
                     cell.AddParagraph(Sprache.AusgabeProjektnummer + " " + projektdaten.Projektnummer + "\n");
                     // Positionsangabe einfügen
-                    cell.AddParagraph(Sprache.AusgabePosition + ": " + dornProjektListe[0].PosNrGui);
+                    cell.AddParagraph(Sprache.AusgabePosition + ": " + (dornProjektListe.Find(d => d.fuge == fuge) ?? dornProjektListe[0]).PosNrGui);
                     //Bearbeiter
                     cell.AddParagraph(Sprache.AusgabeBearbeiter + " " + frmFirmenan.tbBearbeiter.Text);
                     // When the checkbox is checked, the date label is printed with no value.
@@ -1890,9 +1890,9 @@ namespace TelvoZo.Fensanor.Präsentation
                     int pos = 1;
                     if (dornProjektListe != null)
                     {
-                        // This takes the first project's position, so an empty but non-null list
-                        // would throw here.
-                        pos = dornProjektListe[0].PosNrGui;
+                        // The printed position is the one whose joint the form holds; after an open the
+                        // form holds a copy of the first position, so no entry matches and the first is taken.
+                        pos = (dornProjektListe.Find(d => d.fuge == fuge) ?? dornProjektListe[0]).PosNrGui;
                     }
                     cell.AddParagraph(Sprache.AusgabePosition + ": " + pos);
                     //Bearbeiter
