@@ -115,6 +115,31 @@ namespace TelvoZo.Fensanor.Tests
             });
         }
 
+        // Position 1 carries 60 -> 90 kN/m, position 2 40 -> 40; selecting position 1 draws its own values.
+        [Fact]
+        public void LoadDrawingShowsTheSelectedPositionsLoads()
+        {
+            Gui.Run(() =>
+            {
+                GUI gui = Gui.New();
+                Linienlast(gui, "60", "90");
+                Gui.Call(gui, "btnNeuePosition_Click", null, EventArgs.Empty);
+                Linienlast(gui, "40", "40");
+                gui.tvProjektverwaltung.SelectedNode = gui.tvProjektverwaltung.Nodes[0].Nodes[0].Nodes[0];
+                Gui.Call(gui, "tvProjektverwaltung_AfterSelect", null, null);
+                Zeichnungen z = Gui.Field<Zeichnungen>(gui, "zeichnungen");
+                Assert.Equal(new[] { 60f, 90f }, new[] { z.MaxQEdL, z.MaxQEdR });
+            });
+        }
+
+        static void Linienlast(GUI gui, string links, string rechts)
+        {
+            gui.tbqEdL.Text = links;
+            Gui.Call(gui, "tbqEdL_Leave", null, EventArgs.Empty);
+            gui.tbqEdR.Text = rechts;
+            Gui.Call(gui, "tbqEdR_Leave", null, EventArgs.Empty);
+        }
+
         static GUI Berechnet()
         {
             GUI gui = Gui.New();

@@ -674,13 +674,18 @@ private void Bt_dxf_Click(object sender, EventArgs e)
                         letzerLastort = Math.Max(letzerLastort, bisPos_mm);
                         letzerLastortStreckenlast = Math.Max(letzerLastortStreckenlast, bisPos_mm);
 
-                        /// Cache the maximal load magnitude on the both sides of the joint.
-                        zeichnungen.MaxQEdL = Math.Max(zeichnungen.MaxQEdL, vonHöhe_kN);
-                        zeichnungen.MaxQEdR = Math.Max(zeichnungen.MaxQEdR, bisHöhe_kN);
-                        /// end cache magnitude.
+                        MerkeMaxQEd(vonHöhe_kN, bisHöhe_kN);
                         }
                     }
                 }
+            }
+        /// <summary>
+        /// Cache the maximal load magnitude on the both sides of the joint (the load drawing's values).
+        /// </summary>
+        private void MerkeMaxQEd(float qEdL, float qEdR)
+            {
+            zeichnungen.MaxQEdL = Math.Max(zeichnungen.MaxQEdL, qEdL);
+            zeichnungen.MaxQEdR = Math.Max(zeichnungen.MaxQEdR, qEdR);
             }
         private void LeseDornTyp_Standard_Baukasten()
             {

@@ -691,6 +691,12 @@ namespace TelvoZo.Fensanor.Präsentation
                     flagWerteInGuiLaden = true;
                 }
 
+                // The load drawing's values come from this position's line loads, as reading the loads sets them.
+                zeichnungen.MaxQEdL = 0f;
+                zeichnungen.MaxQEdR = 0f;
+                foreach (Last last in lastverlauf.last)
+                    if (last is Linienlast) MerkeMaxQEd(last.getQEdL(), last.getQEdR());
+
                 // Any load type that is not listed loads the same way as Streckenlast, with both
                 // point and distributed loads.
                 switch (lastTyp)
