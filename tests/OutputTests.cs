@@ -132,6 +132,17 @@ namespace TelvoZo.Fensanor.Tests
             });
         }
 
+        // The load table is headed "Lastanfang [m]" / "Lastende [m]": the default load, 0 -> 120 kN/m, runs over the 3,2 m joint.
+        [Fact]
+        public void StatikPdfGivesLoadPositionsInMetres()
+        {
+            Gui.Run(() =>
+            {
+                string pdf = (string)Gui.Call(Drucker(Berechnet(), "ErzeugePDF"), "genStatik");
+                Assert.Matches(@"\n0\s+3,2\s+0\s+120\s*\n", PdfText(pdf));
+            });
+        }
+
         static void Linienlast(GUI gui, string links, string rechts)
         {
             gui.tbqEdL.Text = links;

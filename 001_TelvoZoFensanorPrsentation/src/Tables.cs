@@ -833,9 +833,9 @@ namespace TelvoZo.Fensanor.Präsentation
                             {
                                 row = tableLasten.AddRow();
                                 cell = row.Cells[0];
-                                cell.AddParagraph(last.getOrtAnfang().ToString());
+                                cell.AddParagraph((last.getOrtAnfang() / 1000f).ToString());
                                 cell = row.Cells[1];
-                                cell.AddParagraph(last.getOrtEnde().ToString());
+                                cell.AddParagraph((last.getOrtEnde() / 1000f).ToString());
                                 cell = row.Cells[2];
                                 cell.AddParagraph(last.getQEdL().ToString());
                                 cell = row.Cells[3];
