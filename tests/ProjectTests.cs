@@ -170,25 +170,36 @@ namespace TelvoZo.Fensanor.Tests
             Assert.False(File.Exists(nein));
         }
 
+        // The project keeps its positions, its file name and its title, so Save does not write over the bad file.
         [Fact]
         public void OpeningAFileThatIsNotAProjectKeepsTheCurrentProject()
         {
-            string datei = Datei("kein-projekt.egd");
+            string datei = Datei("kein-projekt.egd"), bisher = Datei("bisher.egd");
             File.WriteAllText(datei, "kein Projekt");
             Ausführen(dialoge =>
             {
-                dialoge.Datei = datei;
+                dialoge.Datei = bisher;
                 GUI gui = NeueGui();
                 Gui.Call(gui, "btnNeuePosition_Click", null, EventArgs.Empty);
+                Gui.Call(gui, "tsMnuItmSpeichernUnter_Click", null, EventArgs.Empty);
+                string titel = gui.Text;
+                dialoge.Datei = datei;
                 Gui.Call(gui, "tsBtnÖffnen_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { Sprache.ErrorDateiÖffnen }, dialoge.Abholen());
                 Assert.Equal(2, Liste(gui).Count);
                 Assert.Equal(2, Positionsknoten(gui).Length);
+                Assert.Equal(bisher, Gui.Field<Projekt>(gui, "projektdaten").DateinameProjektdatei);
+                Assert.Equal(titel, gui.Text);
+                Gui.Call(gui, "tsBtnSpeichern_Click", null, EventArgs.Empty);
+                Assert.Equal("kein Projekt", File.ReadAllText(datei));
 
                 GUI start = NeueGui();
+                titel = start.Text;
                 Assert.Null(start.ProjektÖffnenBeimStart(null, null, datei));
                 Assert.Equal(new[] { Sprache.ErrorDateiÖffnen }, dialoge.Abholen());
                 Assert.Single(Liste(start));
+                Assert.True(string.IsNullOrEmpty(Gui.Field<Projekt>(start, "projektdaten").DateinameProjektdatei));
+                Assert.Equal(titel, start.Text);
             });
         }
 

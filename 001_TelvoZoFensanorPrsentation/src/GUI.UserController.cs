@@ -375,6 +375,8 @@ namespace TelvoZo.Fensanor.Präsentation
                 if (OpenFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     List<DornProjekt> tmpDornKonfigListe = new List<DornProjekt>();
+                    // The current name comes back when the file cannot be read.
+                    string dateinameVorher = this.projektdaten.DateinameProjektdatei;
                     
                     // Wert für Dateinamen-Methode bereitstellen
                     this.projektdaten.DateinameProjektdatei = OpenFileDialog1.FileName;
@@ -382,10 +384,11 @@ namespace TelvoZo.Fensanor.Präsentation
                     // tmpDateinameProjektdatei.
                     this.tmpDateinameProjektdatei = OpenFileDialog1.FileName;
 
+                    try { tmpDornKonfigListe = this.ReadProjectFromFile(sender, e); }
+                    catch { this.projektdaten.DateinameProjektdatei = dateinameVorher; throw; }
+
                     // ändere die Überschrift
                     this.SetFormTitle();
-
-                    tmpDornKonfigListe = this.ReadProjectFromFile(sender, e);
 
                     return tmpDornKonfigListe;   
                 }
@@ -415,15 +418,18 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             try
             {
+                // The current name comes back when the file cannot be read.
+                string dateinameVorher = projektdaten.DateinameProjektdatei;
                  // merke dir den Pfad und speichere ab, da sonst der Dateiname in SetFormTitle() auf unbenanntes Dokument gesetzt wird
                 projektdaten.DateinameProjektdatei = dateiname;
 
-                // ändere die Überschrift
-                this.SetFormTitle();
-
                 // The new list is replaced immediately by the result of ReadProjectFromFile.
                 List<DornProjekt> tmpDornKonfigListe = new List<DornProjekt>(); // lade die Klasse, welche alle Projektparameter enthält, dann kann " WerteInGuiLaden()" die Parameter schreiben
-                tmpDornKonfigListe = this.ReadProjectFromFile(sender, e);
+                try { tmpDornKonfigListe = this.ReadProjectFromFile(sender, e); }
+                catch { projektdaten.DateinameProjektdatei = dateinameVorher; throw; }
+
+                // ändere die Überschrift
+                this.SetFormTitle();
                 // As after Open (tsBtnÖffnen_Click): the read list becomes the project and its
                 // first position is loaded; the file name is kept from the start argument.
                 if (tmpDornKonfigListe != null)
