@@ -101,6 +101,54 @@ namespace TelvoZo.Fensanor.Tests
             });
         }
 
+        [Fact]
+        public void StatikPdfNamesThePrintedPosition()
+        {
+            Gui.Run(() =>
+            {
+                GUI gui = Berechnet();
+                Gui.Call(gui, "btnNeuePosition_Click", null, EventArgs.Empty);
+                string pdf = (string)Gui.Call(Drucker(gui, "ErzeugePDF"), "genStatik");
+                Assert.Contains(Sprache.AusgabePosition + ": 2", PdfText(pdf));
+            });
+        }
+
+        // Position 1 carries 60 -> 90 kN/m, position 2 40 -> 40; selecting position 1 draws its own values.
+        [Fact]
+        public void LoadDrawingShowsTheSelectedPositionsLoads()
+        {
+            Gui.Run(() =>
+            {
+                GUI gui = Gui.New();
+                Linienlast(gui, "60", "90");
+                Gui.Call(gui, "btnNeuePosition_Click", null, EventArgs.Empty);
+                Linienlast(gui, "40", "40");
+                gui.tvProjektverwaltung.SelectedNode = gui.tvProjektverwaltung.Nodes[0].Nodes[0].Nodes[0];
+                Gui.Call(gui, "tvProjektverwaltung_AfterSelect", null, null);
+                Zeichnungen z = Gui.Field<Zeichnungen>(gui, "zeichnungen");
+                Assert.Equal(new[] { 60f, 90f }, new[] { z.MaxQEdL, z.MaxQEdR });
+            });
+        }
+
+        // The load table is headed "Lastanfang [m]" / "Lastende [m]": the default load, 0 -> 120 kN/m, runs over the 3,2 m joint.
+        [Fact]
+        public void StatikPdfGivesLoadPositionsInMetres()
+        {
+            Gui.Run(() =>
+            {
+                string pdf = (string)Gui.Call(Drucker(Berechnet(), "ErzeugePDF"), "genStatik");
+                Assert.Matches(@"\n0\s+3,2\s+0\s+120\s*\n", PdfText(pdf));
+            });
+        }
+
+        static void Linienlast(GUI gui, string links, string rechts)
+        {
+            gui.tbqEdL.Text = links;
+            Gui.Call(gui, "tbqEdL_Leave", null, EventArgs.Empty);
+            gui.tbqEdR.Text = rechts;
+            Gui.Call(gui, "tbqEdR_Leave", null, EventArgs.Empty);
+        }
+
         static GUI Berechnet()
         {
             GUI gui = Gui.New();
