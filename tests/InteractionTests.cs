@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TelvoZo.Fensanor.Datenmodell;
 using TelvoZo.Fensanor.Präsentation;
@@ -27,7 +26,7 @@ namespace TelvoZo.Fensanor.Tests
                 {
                     if (!info.Visible) return;
                     timer.Stop();
-                    Klicke(Gui.Field<Label>(info, "lblClose"), typeof(Control), "OnClick", EventArgs.Empty);
+                    Gui.Call(Gui.Field<Label>(info, "lblClose"), "OnClick", EventArgs.Empty);
                 };
                 timer.Start();
                 Gui.Call(gui, "btnInfoR120_Click", null, EventArgs.Empty);
@@ -46,7 +45,7 @@ namespace TelvoZo.Fensanor.Tests
                 int zeile = Enumerable.Range(0, ausgabe.Rows.Count).First(i => !(bool)ausgabe[0, i].Value);
                 // Mono's check box cell: the click makes it current, then CellContentClick ticks it.
                 ausgabe.CurrentCell = ausgabe[0, zeile];
-                Klicke(ausgabe, typeof(DataGridView), "OnCellContentClick", new DataGridViewCellEventArgs(0, zeile));
+                Gui.Call(ausgabe, "OnCellContentClick", new DataGridViewCellEventArgs(0, zeile));
                 Assert.Equal(Convert.ToInt32(ausgabe[ausgabe.ColumnCount - 1, zeile].Value), Gui.Field<DornKonfiguration>(gui, "dornKonfig").DornKonfigID);
                 Assert.Equal(new[] { zeile }, Enumerable.Range(0, ausgabe.Rows.Count).Where(i => (bool)ausgabe[0, i].EditedFormattedValue));
             });
@@ -80,12 +79,6 @@ namespace TelvoZo.Fensanor.Tests
                 Assert.True(gui.tsBtnBerechnen.Enabled);
                 Assert.Equal("1", gui.tbAnzahlGleicherFugen.Text);
             });
-        }
-
-        /// <summary>Raises a control's protected event method, as a click by the user does.</summary>
-        static void Klicke(Control control, Type art, string methode, EventArgs args)
-        {
-            art.GetMethod(methode, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
         }
     }
 }
