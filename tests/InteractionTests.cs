@@ -65,12 +65,35 @@ namespace TelvoZo.Fensanor.Tests
         }
 
         [Fact]
-        public void LettersInEqualJointsShowTheNumberMessageAndLeaveBerechnenEnabled()
+        public void ARowTypedIntoTheNewLineLoadRowAsMonoAddsItGetsStartAndEnd()
         {
             Gui.Run(() =>
             {
                 GUI gui = Gui.New();
-                gui.tbAnzahlGleicherFugen.Text = "zwei";
+                gui.Show();
+                DataGridView streckenlasten = Gui.Field<DataGridView>(gui, "dataGridStreckenlasten");
+                Func<object[]> ersteZeile = () => streckenlasten.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
+                object[] ersteZeileVorher = ersteZeile();
+                // Entering the new row, typing and leaving the cell: Mono adds the row without RowsAdded.
+                streckenlasten.CurrentCell = streckenlasten[2, streckenlasten.NewRowIndex];
+                streckenlasten.BeginEdit(false);
+                streckenlasten.EditingControl.Text = "50";
+                streckenlasten.CurrentCell = streckenlasten[3, 1];
+                Assert.Equal(new object[] { "0", 3.2f }, new[] { streckenlasten[0, 1].Value, streckenlasten[1, 1].Value });
+                // Mono also raises UserAddedRow on entering the new row; the row above keeps its load.
+                Assert.Equal(ersteZeileVorher, ersteZeile());
+            });
+        }
+
+        [Theory]
+        [InlineData("zwei")]
+        [InlineData("2,5")]
+        public void NoWholeNumberInEqualJointsShowsTheNumberMessageAndLeavesBerechnenEnabled(string eingabe)
+        {
+            Gui.Run(() =>
+            {
+                GUI gui = Gui.New();
+                gui.tbAnzahlGleicherFugen.Text = eingabe;
                 using (Dialoge dialoge = new Dialoge())
                 {
                     Gui.Call(gui, "Berechnen");

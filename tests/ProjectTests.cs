@@ -100,6 +100,24 @@ namespace TelvoZo.Fensanor.Tests
         }
 
         [Fact]
+        public void SelectingAPositionRedrawsItsLoads()
+        {
+            Ausführen(dialoge =>
+            {
+                GUI gui = NeueGui();
+                Gui.Call(gui, "btnNeuePosition_Click", null, EventArgs.Empty);
+                DataGridView streckenlasten = Gui.Field<DataGridView>(gui, "dataGridStreckenlasten");
+                streckenlasten[2, 0].Value = "40";
+                streckenlasten[3, 0].Value = "70";
+                Gui.Call(gui, "tsBtnBerechnen_Click", null, EventArgs.Empty);
+                gui.tvProjektverwaltung.SelectedNode = gui.tvProjektverwaltung.Nodes[0].Nodes[0].Nodes[0];
+                object zeichnungen = Gui.Field<object>(gui, "zeichnungen");
+                Assert.Same(Liste(gui)[0].lastverlauf, Gui.Field<Lastverlauf>(zeichnungen, "lastverlauf"));
+                Assert.Same(Liste(gui)[0].dornKonfig, Gui.Field<DornKonfiguration>(zeichnungen, "dornKonfig"));
+            });
+        }
+
+        [Fact]
         public void CopyAndDeleteChangeListAndTreeAlike()
         {
             Ausführen(dialoge =>

@@ -1227,6 +1227,18 @@ namespace TelvoZo.Fensanor.Präsentation
             }
         }
 
+        /// <summary>
+        /// Mono raises no RowsAdded for a row the user adds, but UserAddedRow each time the new row is entered,
+        /// with the new row behind the added one. Only a row left without start and end is initialised.
+        /// </summary>
+        private void dataGridStreckenlasten_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            if (e.Row.Index > 0 && dataGridStreckenlasten[0, e.Row.Index - 1].Value == null && dataGridStreckenlasten[1, e.Row.Index - 1].Value == null)
+            {
+                dataGridStreckenlasten_RowsAdded(sender, new DataGridViewRowsAddedEventArgs(e.Row.Index, 1));
+            }
+        }
+
         private void dataGridStreckenlasten_Leave(object sender, EventArgs e)
         {
             // Update Graph

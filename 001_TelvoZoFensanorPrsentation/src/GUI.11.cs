@@ -451,12 +451,18 @@ private void Bt_dxf_Click(object sender, EventArgs e)
 
             fuge.Kurzbeschreibung = tbKurzbeschreibung.Text;
             fuge.Bemerkung = tbBemerkung.Text;
-            if (Validierung.ÜberprüfeEingabePositiveZahlen(tbAnzahlGleicherFugen.Text))
+            int anzahlGleicherFugen;
+            bool zahlOk = Validierung.ÜberprüfeEingabePositiveZahlen(tbAnzahlGleicherFugen.Text);
+            if (zahlOk && int.TryParse(tbAnzahlGleicherFugen.Text, out anzahlGleicherFugen))
                 {
-                fuge.AnzGleicheFugen = Convert.ToInt32(tbAnzahlGleicherFugen.Text);
+                fuge.AnzGleicheFugen = anzahlGleicherFugen;
                 }
             else
                 {
+                if (zahlOk)   // Keine ganze Zahl: dieselbe Meldung wie bei Buchstaben
+                    {
+                    MessageBox.Show(Sprache.ErrorNegativeZahl, Sprache.ProduktnameSoftware, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 tbAnzahlGleicherFugen.Text = fuge.AnzGleicheFugen.ToString();   // Ausgabe Alter Wert
                 }
             fuge.Länge_mm = Convert.ToSingle(tbLängeFuge.Text) * 1000f;

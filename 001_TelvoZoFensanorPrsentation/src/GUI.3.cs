@@ -875,6 +875,7 @@ namespace TelvoZo.Fensanor.Präsentation
                         letzteGewähltePosition = positionInListTv;
                         WeiseDornProjektObjektenZu_Flach(positionInListProj);
                         WerteInGuiLaden();
+                        AktualisiereGrafiken();
                     }
 
                     if (tvProjektverwaltung.SelectedNode == tvProjektverwaltung.Nodes[0])

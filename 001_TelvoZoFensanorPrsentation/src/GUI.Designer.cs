@@ -494,6 +494,7 @@ namespace TelvoZo.Fensanor.Präsentation
             this.dataGridStreckenlasten.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridStreckenlasten_CellBeginEdit);
             this.dataGridStreckenlasten.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridStreckenlasten_CellEndEdit);
             this.dataGridStreckenlasten.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridStreckenlasten_RowsAdded);
+            this.dataGridStreckenlasten.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridStreckenlasten_UserAddedRow);
             this.dataGridStreckenlasten.Leave += new System.EventHandler(this.dataGridStreckenlasten_Leave);
             // 
             // colLastAnfang
