@@ -875,7 +875,6 @@ namespace TelvoZo.Fensanor.Präsentation
                         letzteGewähltePosition = positionInListTv;
                         WeiseDornProjektObjektenZu_Flach(positionInListProj);
                         WerteInGuiLaden();
-                        AktualisiereGrafiken();
                     }
 
                     if (tvProjektverwaltung.SelectedNode == tvProjektverwaltung.Nodes[0])

@@ -777,6 +777,8 @@ namespace TelvoZo.Fensanor.Präsentation
 
                 // The configuration grid is filled last, after all inputs and loads are in place.
                 LadeDornKonfigInDGV();
+                // Without results nothing above redraws, so the pictures would keep the previous position.
+                AktualisiereGrafiken();
 
                 flagProjektGeladen = false;
                 flagWerteInGuiLaden = false;
