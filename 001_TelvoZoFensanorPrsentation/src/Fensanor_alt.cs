@@ -47,7 +47,7 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             // Enter moves to the next cell instead of the next row. After the last column it goes
             // to the first column of the next row. In the last cell it stays where it is.
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && CurrentCell != null)
             {
                 // Deselects the old cell first so only one cell stays selected after the move.
                 SetSelectedCellCore(CurrentCell.ColumnIndex, CurrentCell.RowIndex, false);
