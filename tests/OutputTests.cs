@@ -98,6 +98,15 @@ namespace TelvoZo.Fensanor.Tests
                 }
                 // the first four circles are the dowel's ends, each in its own place
                 Assert.Equal(4, kreise.Take(4).Distinct().Count());
+
+                // An export into a folder that is gone ends with a message, and the drawings work on.
+                Gui.Field<SaveFileDialog>(gui, "DXF_saveFileDialog").FileName = Path.Combine(Daten.LocalAppData, "entfernt", "Querschnitt.dxf");
+                using (Dialoge dialoge = new Dialoge())
+                {
+                    Gui.Call(gui, "DXF_saveFileDialog_FileOk", gui, new CancelEventArgs());
+                    Assert.Equal(Sprache.ErrorUnbekannterFehler, dialoge.Abholen().Last());
+                }
+                Gui.Call(gui, "btnZeichneQuerschnittVorderansicht_Click", null, EventArgs.Empty);
             });
         }
 

@@ -307,6 +307,15 @@ private void Bt_dxf_Click(object sender, EventArgs e)
                 }
             catch 
                 {
+                try
+                    {
+                    zeichnungen.DXFCloseFile();
+                    }
+                catch
+                    {
+                    }
+                zeichnungen.dxf_printing = false;
+                MessageBox.Show(Sprache.ErrorUnbekannterFehler, Sprache.ProduktnameSoftware, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
 
