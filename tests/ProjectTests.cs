@@ -188,6 +188,29 @@ namespace TelvoZo.Fensanor.Tests
             Assert.False(File.Exists(nein));
         }
 
+        // Saving into a folder that is gone fails: the project stays modified, so closing still asks.
+        [Fact]
+        public void ASaveThatFailsLeavesTheProjectModified()
+        {
+            Ausführen(dialoge =>
+            {
+                GUI gui = NeueGui();
+                Gui.Field<Projekt>(gui, "projektdaten").DateinameProjektdatei = Path.Combine(Ordner, "entfernt", "p.egd");
+                gui.cbMaxFugenöffnung.Text = "20";
+                Gui.Call(gui, "cbMaxFugenöffnung_Leave", null, EventArgs.Empty);
+                string fehler = Sprache.ErrorUnbekannterFehler + " (0x075a)";
+                Gui.Call(gui, "tsBtnSpeichern_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { fehler }, dialoge.Abholen());
+                // Changing the standard offers to save first.
+                dialoge.Knopf = "Yes";
+                Gui.Call(gui, "tsMnuItmNormD_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { Sprache.FrageProjektSpeichern, fehler }, dialoge.Abholen());
+                dialoge.Knopf = "No";
+                Gui.Call(gui, "GUI_FormClosing", gui, null);
+                Assert.Equal(new[] { Sprache.FrageProjektSpeichern }, dialoge.Abholen());
+            });
+        }
+
         // The project keeps its positions, its file name and its title, so Save does not write over the bad file.
         [Fact]
         public void OpeningAFileThatIsNotAProjectKeepsTheCurrentProject()

@@ -38,6 +38,7 @@ namespace TelvoZo.Fensanor.Präsentation
         /// </summary>
         public static string originalDate = DateTime.Today.ToShortDateString();
         public static string sprache = "de-DE";
+        private static bool serialisierungErfolgreich = false;
         #endregion
 
         #region Protokoll-Funktionen
@@ -318,6 +319,10 @@ namespace TelvoZo.Fensanor.Präsentation
                 // current entries.
                 this.LeseProjektdaten();
                 SerializeObjectDornProjekteListe(this.dornProjektListe, dateipfad);
+                if (serialisierungErfolgreich)
+                {
+                    this.flagProjektModified = false;
+                }
             }
             catch (SecurityException)
             {
@@ -326,12 +331,6 @@ namespace TelvoZo.Fensanor.Präsentation
             catch (Exception)
             {
                 MessageBox.Show(Sprache.ErrorDateiSpeichern, Sprache.ProduktnameSoftware, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            finally
-            {
-                // This runs in finally, so the modified flag is cleared whether or not writing
-                // succeeded.
-                this.flagProjektModified = false;
             }
         }
 
@@ -378,9 +377,11 @@ namespace TelvoZo.Fensanor.Präsentation
             {
                 // FileMode.Create truncates an existing file. Errors are shown here and not
                 // rethrown, so the catch blocks in SaveProjectToFile never see them.
+                serialisierungErfolgreich = false;
                 FileStream fs = new FileStream(dateipfad, FileMode.Create);
                 serializerDornProjektListe.Serialize(fs, obj);
                 fs.Close();
+                serialisierungErfolgreich = true;
             }
             catch (Exception)
             {

@@ -528,8 +528,8 @@ namespace TelvoZo.Fensanor.Präsentation
                 // frage nach, ob gespeichert werden soll
                 switch (MessageBox.Show(Sprache.FrageProjektSpeichern, Sprache.ProduktnameSoftware, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))
                 {
-                    // flagProjektModified is reset here only in the quicksave branch. In the Save
-                    // As branch the flag is left as SaveDocument leaves it.
+                    // flagProjektModified is left as saving leaves it: cleared only when the file
+                    // was written.
                     case DialogResult.Yes:
                         // überprüfe ob das Protokoll vorher gespeichert werden muss
                         if (String.IsNullOrEmpty(this.projektdaten.DateinameProjektdatei))
@@ -542,7 +542,6 @@ namespace TelvoZo.Fensanor.Präsentation
                             // Quicksave
                             // speichern, alter Dateiname
                             this.SaveProjectToFile(null, null);
-                            flagProjektModified = false;
                         }
                     break;
 
