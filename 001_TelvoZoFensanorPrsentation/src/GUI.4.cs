@@ -303,9 +303,11 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             try
             {
-                // With no current row, Remove throws InvalidOperationException. That exception is
-                // swallowed, so pressing delete does nothing.
-                dataGridPunktlasten.Rows.Remove(dataGridPunktlasten.CurrentRow);
+                // With no current row there is nothing to remove. On the new row Remove throws
+                // InvalidOperationException. That exception is swallowed, so pressing delete does
+                // nothing.
+                if (dataGridPunktlasten.CurrentRow != null)
+                    dataGridPunktlasten.Rows.Remove(dataGridPunktlasten.CurrentRow);
             }
             catch (InvalidOperationException)
             {
@@ -334,7 +336,8 @@ namespace TelvoZo.Fensanor.Präsentation
         {
             try
             {
-                dataGridStreckenlasten.Rows.Remove(dataGridStreckenlasten.CurrentRow);
+                if (dataGridStreckenlasten.CurrentRow != null)
+                    dataGridStreckenlasten.Rows.Remove(dataGridStreckenlasten.CurrentRow);
             }
             catch (InvalidOperationException)
             {
