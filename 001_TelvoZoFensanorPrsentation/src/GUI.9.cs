@@ -281,7 +281,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 this.dataGridAusgabe.EndEdit();
 
                 // The calculate buttons are disabled while the calculation runs, so a second click
-                // cannot start it again. They are enabled again only on the normal path below.
+                // cannot start it again. They are enabled again on the normal path below and after an error.
                 DeaktiviereBerechnenButtons();
                 this.Cursor = Cursors.WaitCursor;
 
@@ -317,6 +317,8 @@ namespace TelvoZo.Fensanor.Präsentation
             }
             catch (Exception)
             {
+                AktiviereBerechnenButtons();
+                this.Cursor = Cursors.Default;
                 MessageBox.Show(TelvoZo.Fensanor.Datenmodell.Sprache.ErrorUnbekannterFehler + " (0x112)", TelvoZo.Fensanor.Datenmodell.Sprache.ProduktnameSoftware, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
