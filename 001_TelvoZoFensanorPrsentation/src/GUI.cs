@@ -483,6 +483,7 @@ namespace TelvoZo.Fensanor.Präsentation
             btnStreckenlastBereichslast.ImageIndex      = 5;
 
             dataGridStreckenlasten.Visible              = true;
+            dataGridPunktlasten.Visible                 = false;
             // This realigns the line loads to the current joint length before the grid is shown.
             // Entries beyond the joint are then corrected when the user switches to this load
             // type. It reads fuge.Länge_m, so fuge must already be set.
@@ -496,6 +497,9 @@ namespace TelvoZo.Fensanor.Präsentation
             lblqEdRtief.Visible                         = false;
             tbqEdR.Visible                              = false;
             
+            lblPunktlastenVEd.Visible                   = false;
+            lblPunktlastenTief.Visible                  = false;
+
             lblLinienlastenVEd.Visible                  = true;
             lblLinienlastenTief.Visible                 = true;
             
