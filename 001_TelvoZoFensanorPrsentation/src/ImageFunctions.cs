@@ -43,11 +43,13 @@ namespace TelvoZo.Fensanor.Präsentation
             //Image with higher Quality
 
             graphics.DrawImage(img, new Rectangle(0, 0, targetWidth, targetHeight), x1, y1, sourceWidth, sourceHeight, GraphicsUnit.Pixel);
+            graphics.Dispose();
             MemoryStream streamImage = new MemoryStream();
 
             // After Save the stream position sits at the end of the data, so callers must seek to
             // 0 before reading it.
             bitmap.Save(streamImage, imageFormat);
+            bitmap.Dispose();
 
             //return the result
             return streamImage;
