@@ -103,7 +103,7 @@ namespace TelvoZo.Fensanor.Präsentation
             {
                 OpenFileDialog FileLoadFirmendaten = new OpenFileDialog();
 
-                if (FileLoadFirmendaten.FileName == "")
+                if (string.IsNullOrEmpty(pbFirmenlogo.ImageLocation))
                 {
                     pbFirmenlogo.ImageLocation = System.IO.Path.Combine(Fensanor.Datenmodell.Daten.Anwendungspfad, "CalneVik.jpg");
                 }
