@@ -71,12 +71,12 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             
             // On a recalculation the index moves to the first bsd value strictly larger than the
             // current diameter, so each recalculation raises the diameter by one step; if none is
-            // larger, the index stays at its previous value, zero here.
+            // larger, the index takes the largest bsd value.
             if (zaehler == 0 && flagErneuteBerechnung)
             {
                 for (int k = AsxindexKopiert; k < bsd.Length; k++)
                 {
-                    if (bsd[k] > dornKonfig.dorne[i].bewehrung.Asx1Durchmesser)
+                    if (bsd[k] > dornKonfig.dorne[i].bewehrung.Asx1Durchmesser || k == bsd.Length - 1)
                     {
                         AsxindexKopiert = k;
                         break;
@@ -84,7 +84,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                 }
                 for (int k = AsyindexKopiert; k < bsd.Length; k++)
                 {
-                    if (bsd[k] > dornKonfig.dorne[i].bewehrung.Asy1Durchmesser)
+                    if (bsd[k] > dornKonfig.dorne[i].bewehrung.Asy1Durchmesser || k == bsd.Length - 1)
                     {
                         AsyindexKopiert = k;
                         break;
@@ -122,15 +122,14 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                         dornKonfig.dorne[i].bewehrung.Asx2Anzahl,
                         dornKonfig.dorne[i].bewehrung.Asx2Durchmesser);
 
-                    // The loop condition tests dorne[0], not dorne[i]: for every i greater than
-                    // zero the added bars of the current dowel do not affect the test, so the loop
-                    // ends only when the first dowel reaches its minimum within eps of 0.1 mm² or
-                    // exceeds it.
-                    istApproximationgenuegendGut = Math.Abs(dornKonfig.dorne[0].bewehrung.AsxGesamt_qmm - dornKonfig.dorne[0].dornProdukt.mindestabstand.MinAsx_qmm) < eps;
-                    bool istHochbewehrungGroesserMindestbewehrung = dornKonfig.dorne[0].bewehrung.AsxGesamt_qmm >= dornKonfig.dorne[0].dornProdukt.mindestabstand.MinAsx_qmm;
+                    // The loop condition tests the current dowel dorne[i], so the loop ends when
+                    // this dowel reaches its minimum within eps of 0.1 mm² or exceeds it, or when
+                    // x reaches the last table entry.
+                    istApproximationgenuegendGut = Math.Abs(dornKonfig.dorne[i].bewehrung.AsxGesamt_qmm - dornKonfig.dorne[i].dornProdukt.mindestabstand.MinAsx_qmm) < eps;
+                    bool istHochbewehrungGroesserMindestbewehrung = dornKonfig.dorne[i].bewehrung.AsxGesamt_qmm >= dornKonfig.dorne[i].dornProdukt.mindestabstand.MinAsx_qmm;
                     bool weiter = !istApproximationgenuegendGut && !istHochbewehrungGroesserMindestbewehrung;
                     ///Die Anzahl der Zulagebewehrung wird erhöht, bis die Mindestbewehrung erreicht ist.
-                    while (weiter)
+                    while (weiter && x < AsxIndexx2.Length - 1)
                     {
                         x = x + 1; ///Bewehrungs-Anzahl
                         i2 = i2 + 1; ///Bewehrungs-Anzahl Asy
@@ -148,11 +147,10 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                             dornKonfig.dorne[i].bewehrung.Asx2Anzahl,
                             dornKonfig.dorne[i].bewehrung.Asx2Durchmesser);
 
-                        // Re-evaluated on dorne[0] each pass; if dorne[0] never reaches
-                        // MinAsx_qmm, x keeps growing and AsxIndexx2[x] throws
-                        // IndexOutOfRangeException once x reaches 12.
-                        istApproximationgenuegendGut = Math.Abs(dornKonfig.dorne[0].bewehrung.AsxGesamt_qmm - dornKonfig.dorne[0].dornProdukt.mindestabstand.MinAsx_qmm) < eps;
-                        istHochbewehrungGroesserMindestbewehrung = dornKonfig.dorne[0].bewehrung.AsxGesamt_qmm >= dornKonfig.dorne[0].dornProdukt.mindestabstand.MinAsx_qmm;
+                        // Re-evaluated on dorne[i] each pass; if dorne[i] never reaches
+                        // MinAsx_qmm, x stops at the last table entry.
+                        istApproximationgenuegendGut = Math.Abs(dornKonfig.dorne[i].bewehrung.AsxGesamt_qmm - dornKonfig.dorne[i].dornProdukt.mindestabstand.MinAsx_qmm) < eps;
+                        istHochbewehrungGroesserMindestbewehrung = dornKonfig.dorne[i].bewehrung.AsxGesamt_qmm >= dornKonfig.dorne[i].dornProdukt.mindestabstand.MinAsx_qmm;
                         weiter = !istApproximationgenuegendGut && !istHochbewehrungGroesserMindestbewehrung;
                     }
                     // The out value istApproximationgenuegendGut from the norm strategy overwrites
