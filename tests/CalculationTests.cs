@@ -70,5 +70,22 @@ namespace TelvoZo.Fensanor.Tests
                 Assert.All(Calculate(gui), k => Assert.Equal(224.0, k.dorne.Sum(d => d.VEd), 0));
             });
         }
+
+        [Fact]
+        public void PointLoadEntersTheDesignWithItsWholeForce()
+        {
+            Gui.Run(() =>
+            {
+                GUI gui = Gui.New();
+                Gui.Call(gui, "btnPunktlastEinzellast_Click", null, null);
+                Gui.Call(gui, "btnPunktlastHinzufügen_Click", null, null);
+                DataGridView punktlasten = Gui.Field<DataGridView>(gui, "dataGridPunktlasten");
+                punktlasten[0, 0].Value = "1,6";
+                punktlasten[1, 0].Value = "100";
+                List<DornKonfiguration> liste = Calculate(gui);
+                Assert.Contains(liste, k => k.IstDornKonfigGültig);
+                Assert.All(liste, k => Assert.Equal(100.0, k.dorne.Sum(d => d.VEd), 0));
+            });
+        }
     }
 }

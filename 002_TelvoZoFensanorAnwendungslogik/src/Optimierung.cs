@@ -1494,13 +1494,14 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                     // sonstige Lasten (Punktlasten)
                     else
                     {
-                        // Point loads are scaled by 1000 / step, and the force is divided by 0.01.
-                        // The point and scale used here differ from the line-load branch.
-                        int anfangLast2 = Convert.ToInt32((arrRow.getOrtAnfang() / schrittweite) * 1000);
-                        int endeLast2 = Convert.ToInt32((arrRow.getOrtEnde() / schrittweite) * 1000);
+                        // Point-load positions are converted from mm to cm like line loads. The
+                        // force is divided by the width of one strip in m, so the two strips
+                        // beside the point carry the whole force.
+                        int anfangLast2 = Convert.ToInt32((arrRow.getOrtAnfang() / 10));   // cm
+                        int endeLast2 = Convert.ToInt32((arrRow.getOrtEnde() / 10));       // cm
                         int deltaSpan2 = 1;
-                        float pLastL = arrRow.getQEdL() / 0.01f;
-                        float pLastR = arrRow.getQEdR() / 0.01f;
+                        float pLastL = arrRow.getQEdL() / (schrittweite / 1000);
+                        float pLastR = arrRow.getQEdR() / (schrittweite / 1000);
 
                         if (matrixLastflächen[i].x >= anfangLast2 && endeLast2 >= matrixLastflächen[i].x)
                         {
@@ -1577,11 +1578,11 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                         // sonstige Lasten (Punktlasten)
                         else
                         {
-                            int anfangLast2 = Convert.ToInt32((last.getOrtAnfang() / schrittweite) * 1000);
-                            int endeLast2 = Convert.ToInt32((last.getOrtEnde() / schrittweite) * 1000);
+                            int anfangLast2 = Convert.ToInt32((last.getOrtAnfang() / 10));   // cm
+                            int endeLast2 = Convert.ToInt32((last.getOrtEnde() / 10));       // cm
                             int deltaSpan2 = 1;
-                            float pLastL = last.getQEdL() / 0.01f;
-                            float pLastR = last.getQEdR() / 0.01f;
+                            float pLastL = last.getQEdL() / (schrittweite / 1000);
+                            float pLastR = last.getQEdR() / (schrittweite / 1000);
 
                             if (matrixLastflächen[i].x >= anfangLast2 && endeLast2 >= matrixLastflächen[i].x)
                             {
@@ -2678,6 +2679,8 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                                 dornPool[posDornpool].abmessung,
                                 dornPool[posDornpool].mindestabstand,
                                 dornPool[posDornpool].ankerkörper);
+                                dornProdukt.ankerkörper.DurchmesserDorn_mm = dornPool[posDornpool].DurchmesserDorn;
+                                dornProdukt.ankerkörper.DurchmesserBewehrung_mm = dornPool[posDornpool].SchlaufenbügelStandardtyp;
                             }
                             else
                             {
@@ -2697,6 +2700,10 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                             }
 
                             dornProdukt.ErmittleDurchmesser();
+
+                            dornProdukt.IstLängstyp = dornProdukt.IstDornLängstyp(fugenTyp);
+                            dornProdukt.IstStandardtyp = dornProdukt.IstDornStandardtypOderBaukasten();
+                            dornProdukt.IstWandtyp = dornProdukt.IstDornWandtyp(situation);
 
                             // kleinerer Dorn vorhanden
                             istKleinererDornVorhanden = true;
