@@ -115,7 +115,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             Single hmin_mm = dornKonfig.dorne[id].dornProdukt.mindestabstand.hmin_mm;
             Single ADm = 0.0F;
 
-            // Diameters between 16 and 20 mm or outside 8 to 25 mm match neither range, leaving
+            // Diameters outside 8 to 25 mm match neither range, leaving
             // ADm at 0 so only bar diameters and cover count.
             if (dornKonfig.dorne[id].bewehrung.Asx1Durchmesser >= 8.0F & dornKonfig.dorne[id].bewehrung.Asx1Durchmesser <= 16.0F)
             {
@@ -123,7 +123,7 @@ namespace TelvoZo.Fensanor.Anwendungslogik
                  // cover top and bottom the required slab is 48 + 48 + 60 = 156 mm.
                  ADm = 4.0F * dornKonfig.dorne[id].bewehrung.Asx1Durchmesser;
             }
-            if (dornKonfig.dorne[id].bewehrung.Asx1Durchmesser >= 20.0F & dornKonfig.dorne[id].bewehrung.Asx1Durchmesser <= 25.0F)
+            if (dornKonfig.dorne[id].bewehrung.Asx1Durchmesser > 16.0F & dornKonfig.dorne[id].bewehrung.Asx1Durchmesser <= 25.0F)
             {
                 ADm = 7.0F * dornKonfig.dorne[id].bewehrung.Asx1Durchmesser;
             }
