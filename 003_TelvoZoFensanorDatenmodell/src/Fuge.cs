@@ -417,7 +417,7 @@ namespace TelvoZo.Fensanor.Datenmodell
         {
             // Returns the largest thickness reachable across the joint. It starts from the thicker
             // slab and changes only when the slabs differ and the offset points the right way.
-            // Left 250, right 200, offset -30 gives 220; left 200, right 250, offset 30 gives 280.
+            // Left 250, right 200, offset -30 gives 280; left 200, right 250, offset 30 gives 280.
             // Equal slabs or a zero offset return the thicker slab.
             float hmax = Math.Max(PlattendickeLinks_mm, PlattendickeRechts_mm);
 
@@ -425,7 +425,7 @@ namespace TelvoZo.Fensanor.Datenmodell
             {
                 if (Höhenversatz_mm < 0)
                 {
-                    hmax = PlattendickeLinks_mm + Höhenversatz_mm;
+                    hmax = PlattendickeLinks_mm - Höhenversatz_mm;
                 }
                 else if (Höhenversatz_mm > 0)
                 {
