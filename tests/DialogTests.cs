@@ -96,9 +96,10 @@ namespace TelvoZo.Fensanor.Tests
 
         /// <summary>
         /// Every file the program opens from its own folder (Daten.Anwendungspfad = Application.StartupPath):
-        /// frmInfo.cs (licence, changelog), GUI.3.cs (manual), GUI.11.cs (brochure, assembly instructions,
-        /// approval), GUI.10.cs (installation description). The brochure for languages other than German and
-        /// Polish (GUI.11.cs:342) is not shipped: its file name carries the name of another product.
+        /// frmInfo.cs (licence, changelog), GUI.MenüsUndSchaltflächen.cs (manual), GUI.EingabenLesen.cs (brochure,
+        /// assembly instructions, approval), GUI.Vorbelegung.cs (installation description). The brochure for languages
+        /// other than German and Polish (tsMnuItmBroschüre_Click) is not shipped: its file name carries the name of
+        /// another product.
         /// </summary>
         [Fact]
         public void DocumentsOpenedFromTheProgramFolderAreInTheBuildOutput()

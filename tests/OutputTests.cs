@@ -165,7 +165,7 @@ namespace TelvoZo.Fensanor.Tests
             return gui;
         }
 
-        // ErzeugePDF / ErzeugeRTF built as ErzeugeStatikPdf (GUI.3.cs) builds them.
+        // ErzeugePDF / ErzeugeRTF built as ErzeugeStatikPdf (GUI.MenüsUndSchaltflächen.cs) builds them.
         static object Drucker(GUI gui, string klasse)
         {
             Func<string, object> f = name => Gui.Field<object>(gui, name);
