@@ -38,7 +38,6 @@ namespace TelvoZo.Fensanor.Präsentation
         /// </summary>
         public static string originalDate = DateTime.Today.ToShortDateString();
         public static string sprache = "de-DE";
-        private static bool serialisierungErfolgreich = false;
         #endregion
 
         #region Protokoll-Funktionen
@@ -318,8 +317,7 @@ namespace TelvoZo.Fensanor.Präsentation
                 // Project data is read from the form before serializing, so the file gets the
                 // current entries.
                 this.LeseProjektdaten();
-                SerializeObjectDornProjekteListe(this.dornProjektListe, dateipfad);
-                if (serialisierungErfolgreich)
+                if (SerializeObjectDornProjekteListe(this.dornProjektListe, dateipfad))
                 {
                     this.flagProjektModified = false;
                 }
@@ -371,21 +369,22 @@ namespace TelvoZo.Fensanor.Präsentation
         /// </summary>
         /// <param name="obj">zu speicherndes Objekt</param>
         /// <param name="dateipfad">Dateipfad</param>
-        public static void SerializeObjectDornProjekteListe(object obj, string dateipfad)
+        /// <returns>True, falls die Datei geschrieben wurde.</returns>
+        public static bool SerializeObjectDornProjekteListe(object obj, string dateipfad)
         {
             try
             {
                 // FileMode.Create truncates an existing file. Errors are shown here and not
                 // rethrown, so the catch blocks in SaveProjectToFile never see them.
-                serialisierungErfolgreich = false;
                 FileStream fs = new FileStream(dateipfad, FileMode.Create);
                 serializerDornProjektListe.Serialize(fs, obj);
                 fs.Close();
-                serialisierungErfolgreich = true;
+                return true;
             }
             catch (Exception)
             {
                 MessageBox.Show(Sprache.ErrorUnbekannterFehler + " (0x075a)", Sprache.ProduktnameSoftware, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
         #endregion //Serialize
