@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using TelvoZo.Fensanor.Anwendungslogik;
 using TelvoZo.Fensanor.Datenmodell;
 using TelvoZo.Fensanor.Präsentation;
 using Xunit;
@@ -30,6 +31,9 @@ namespace TelvoZo.Fensanor.Tests
                 Assert.All(liste, k => Assert.Equal(192.0, k.dorne.Sum(d => d.VEd), 0));
                 DornKonfiguration wirtschaftlich = Assert.Single(liste, k => k.IstDornKonfigWirtschaftlichsteLösung);
                 Assert.True(wirtschaftlich.IstDornKonfigGültig);
+                // With no preset distances the suspension reinforcement sits at the product's own lc.
+                Assert.True(new NormDornECDeutschland().IstAchsabstandAufhängebewehrungEingehalten(Gui.Field<Fuge>(gui, "fuge"),
+                    wirtschaftlich, Gui.Field<FugenTyp>(gui, "fugenTyp"), 0, Gui.Field<Vorgabe>(gui, "vorgabe")));
                 // Equal dowels with constant spacing: the first dowel's shear check stands for all.
                 Assert.All(liste.Where(k => k.IstQuerkraftnachweisErforderlich), k => Assert.Equal(k.dorne[0].IstQuerkraftEingehalten, k.IstQuerkraftEingehalten));
                 // Every product, not only the first of the pool, carries its diameter.

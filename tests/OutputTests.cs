@@ -46,7 +46,7 @@ namespace TelvoZo.Fensanor.Tests
             });
         }
 
-        // The free-number search before each .doc must look at (and delete) the .doc, not the order list's PDF.
+        // The free-number search before each .doc must look at the .doc, not the order list's PDF.
         [Fact]
         public void RtfDocumentsHoldTheSameValuesAndLeaveThePdfs()
         {
@@ -61,6 +61,11 @@ namespace TelvoZo.Fensanor.Tests
                 Assert.StartsWith(@"{\rtf1", rtf);
                 Assert.EndsWith("}\n", rtf);
                 Assert.Contains(dk.MaxVEd.ToString("0.00") + " kN", rtf);
+
+                // The check finds the written document free and leaves it in place.
+                Type helper = typeof(GUI).Assembly.GetType("TelvoZo.Fensanor.Präsentation.Helper");
+                Assert.False((bool)helper.GetMethod("IstDateiBereitsGeöffnet").Invoke(null, new object[] { statik }));
+                Assert.True(File.Exists(statik));
 
                 string liste = (string)Gui.Call(Drucker(gui, "ErzeugeRTF"), "genBestellliste");
                 Assert.Contains(dk.dorne.Count + " x " + dk.dorne[0].dornProdukt.Dornname, File.ReadAllText(liste));

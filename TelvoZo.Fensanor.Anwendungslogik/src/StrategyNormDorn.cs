@@ -74,9 +74,9 @@ namespace TelvoZo.Fensanor.Anwendungslogik
             }
             else
             {
-                // Without a preset available distance the value is 0, so the check passes only
-                // when lc is 0 or negative.
-                mindestabstandVorhanden = 0;
+                // Without a preset available distance the product's actual lc for this joint type
+                // is available, so only a larger preset minimum below can fail the check.
+                mindestabstandVorhanden = lc;
             }
 
             // Ist die Dornmarkierung in Gebrauch so  wird vorgabe.mindestabstand.lc_mm verwendet

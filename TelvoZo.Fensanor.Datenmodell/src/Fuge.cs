@@ -623,11 +623,11 @@ namespace TelvoZo.Fensanor.Datenmodell
             set
             {
                 betonfestigkeitsklasse = value;
-                // Reads the two characters after the first as the characteristic strength:
-                // "C20/25" gives 20. "C8/10" reads "8/" and throws FormatException, a string under
-                // three characters throws ArgumentOutOfRangeException, and null throws
+                // Reads the digits between the first character and the slash as the characteristic
+                // strength: "C20/25" gives 20, "C8/10" gives 8 and "C100/115" gives 100. A string
+                // without a slash throws ArgumentOutOfRangeException and null throws
                 // NullReferenceException. The class string is already stored when this throws.
-                Fck = Convert.ToInt32(betonfestigkeitsklasse.Substring(1, 2));
+                Fck = Convert.ToInt32(betonfestigkeitsklasse.Substring(1, betonfestigkeitsklasse.IndexOf('/') - 1));
             }
         }
 

@@ -89,12 +89,11 @@ namespace TelvoZo.Fensanor.Präsentation
             }
             finally
             {
-                // If the file could be opened, it is deleted right away. A free file is therefore
-                // removed, and the caller can write to that path again.
+                // If the file could be opened, no other process holds it: it is closed again and
+                // left in place, and the caller may overwrite it.
                 if (stream != null)
                 {
                     stream.Close();
-                    File.Delete(datei);
                     IstGeöffnet = false;
                 }
             }

@@ -272,9 +272,10 @@ namespace TelvoZo.Fensanor.Präsentation
             // The image is loaded from the file written by SpeichereZeichnungEinbausituation. The
             // name has to match what that method writes.
             image = cell.AddImage(Path.Combine(Daten.LocalAppData, "SituationCrop.png"));
-            // This Bitmap is created but never used or disposed, so it keeps the file open for as
-            // long as it lives.
+            // This Bitmap is not used further; it is disposed at once, so it does not keep the file
+            // open for the next save of the drawing.
             Bitmap b = new Bitmap(Path.Combine(Daten.LocalAppData, "SituationCrop.png"));
+            b.Dispose();
             image.LockAspectRatio = true;
             //Breite festlegen:
             image.Width = "15cm";
